@@ -1,0 +1,468 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Altevan.ImageObjects.Properties;
+using Altevan.IOGrabberInterfaces;
+using System.Drawing.Drawing2D;
+using System.Drawing;
+
+namespace Altevan.ImageObjects
+{
+	internal partial class InterfaceWrapperBinning : IGrabberBinning
+	{
+		/// <summary>
+		/// Factor n is assumed to be the mode bit 1 &lt;&lt; (n - 1); the getter and
+		/// BinningFactorsSupported both rely on this mapping.
+		/// </summary>
+		private IIOGrabberBinning m_comBinning;
+
+		public InterfaceWrapperBinning(object comBinning)
+		{
+			m_comBinning = (IIOGrabberBinning)comBinning;
+		}
+
+		public virtual ushort BinningFactor
+		{
+			get
+			{
+				GrabberBinningModes modes_ = m_comBinning.binningMode;
+				ushort lowestBit_ = (ushort)GrabberBinningModes.GRABBER_BINNING_8X8;
+				ushort binning_ = 8;
+
+				// Scans from the 8x8 bit downwards, so if several bits are set the highest factor
+				// wins. If none of the eight bits is set, the result is 1.
+				for (;;)
+				{
+					if ((lowestBit_ & (int)modes_) != 0)
+						return binning_;
+
+					lowestBit_ >>= 1;
+					--binning_;
+
+					if (lowestBit_ == 0)
+						return (ushort)1;
+				}
+			}
+			set
+			{
+				// Throws ArgumentOutOfRangeException for values outside 1..8, before the COM
+				// object is touched.
+				m_comBinning.binningMode = BinningMode(value);
+			}
+		}
+
+		private static ushort BinningFactorFromMode(GrabberBinningModes mode)
+		{
+			ushort lowestBit_ = (ushort)GrabberBinningModes.GRABBER_BINNING_8X8;
+			ushort binning_ = 8;
+
+			for (;;)
+			{
+				if ((lowestBit_ & (int)mode) != 0)
+					return binning_;
+
+				lowestBit_ >>= 1;
+				--binning_;
+
+				if (lowestBit_ == 0)
+					return (ushort)1;
+			}
+		}
+
+		public virtual ReadOnlyCollection<ushort> BinningFactorsSupported
+		{
+			get
+			{
+				ushort index_;
+				ushort binning_;
+				List<ushort> list_ = new List<ushort>();
+				// Only the low 16 bits are kept, and only bits 0..7 are tested. Example: 0x0B
+				// gives {1, 2, 4}.
+				ushort availableModes_ = (ushort)m_comBinning.AvailableBinningModes();
+
+				// The list is built in ascending order, which the increase/decrease steps depend
+				// on.
+				for (index_ = 1, binning_ = 1; index_ <= 8; ++index_, binning_ <<= 1)
+					if ((binning_ & availableModes_) != 0)
+						list_.Add(index_);
+				
+				return list_.AsReadOnly();
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool IncreaseBinningFactor()
+		{
+			return IncreaseDecreaseBinningFactor(true);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool DecreaseBinningFactor()
+		{
+			IList<ushort> list_ = BinningFactorsSupported;
+			int index_ = list_.IndexOf(BinningFactor);
+
+			// The current factor is not among the supported ones, so there is no neighbour to step
+			// to and nothing changes.
+			if (index_ < 0)
+				return false;
+
+			if (index_ > 0)
+			{
+				BinningFactor = list_[index_ - 1];
+				return true;
+			}
+			else
+				return false;
+		}
+
+		private static GrabberBinningModes BinningMode(ushort binning)
+		{
+			switch (binning)
+			{
+				case 1: return GrabberBinningModes.GRABBER_BINNING_1X1;
+				case 2: return GrabberBinningModes.GRABBER_BINNING_2X2;
+				case 3: return GrabberBinningModes.GRABBER_BINNING_3X3;
+				case 4: return GrabberBinningModes.GRABBER_BINNING_4X4;
+				case 5: return GrabberBinningModes.GRABBER_BINNING_5X5;
+				case 6: return GrabberBinningModes.GRABBER_BINNING_6X6;
+				case 7: return GrabberBinningModes.GRABBER_BINNING_7X7;
+				case 8: return GrabberBinningModes.GRABBER_BINNING_8X8;
+				default:
+					throw new ArgumentOutOfRangeException("binning", "Must be in the range 1..8");
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool IncreaseDecreaseBinningFactor([MarshalAs(UnmanagedType.U1)] bool increase)
+		{
+			IList<ushort> list_ = BinningFactorsSupported;
+			// Steps one entry up or down the ascending supported list. The method returns false at
+			// either end, or when the current factor is not listed.
+			int index_ = list_.IndexOf(BinningFactor);
+
+			if (index_ < 0)
+				return false;
+
+			if (increase)
+			{
+				if (index_ < (list_.Count - 1))
+				{
+					BinningFactor = list_[index_ + 1];
+					return true;
+				}
+				else
+					return false;
+			}
+			else
+			{
+				if (index_ > 0)
+				{
+					BinningFactor = list_[index_ - 1];
+					return true;
+				}
+				else
+					return false;
+			}
+		}
+	} // InterfaceWrapperBinning
+
+	internal struct InterfaceEquivalent
+	{
+		private Type m_dotNetInterfaceType;
+		private Type m_dotNetWrapperType;
+		private Type m_COMInterfaceType;
+
+		public InterfaceEquivalent(Type dotNetInterfaceType, Type dotNetWrapperType, Type COMInterfaceType)
+		{
+			m_dotNetInterfaceType = dotNetInterfaceType;
+			m_dotNetWrapperType = dotNetWrapperType;
+			m_COMInterfaceType = COMInterfaceType;
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool IsEquivalentTo(Type dotNetInterfaceType)
+		{
+			return m_dotNetInterfaceType == dotNetInterfaceType;
+		}
+
+		public Guid EquivalentGuid()
+		{
+			return m_COMInterfaceType.GUID;
+		}
+
+		/// <summary>
+		/// Returns the matching entry boxed, or null when the type is not in the table, so callers
+		/// must test for null before unboxing.
+		/// </summary>
+		public static ValueType InterfaceEquivalentForType(Type typeRequested)
+		{
+			for (int index_ = 0; index_ < s_knownInterfaceEquivalents.GetLength(0); ++index_)
+				if (s_knownInterfaceEquivalents[index_].m_dotNetInterfaceType == typeRequested)
+					return s_knownInterfaceEquivalents[index_];
+
+			return null;
+		}
+
+		public object CreateWrapper(object comInterface)
+		{
+			object[] args_ = { comInterface };
+
+			// The wrapper type needs a public constructor taking a single object, the COM
+			// interface.
+			return Activator.CreateInstance(m_dotNetWrapperType, args_);
+		}
+
+		private static InterfaceEquivalent[] s_knownInterfaceEquivalents = new InterfaceEquivalent[]
+		{
+			new  InterfaceEquivalent(typeof(IGrabberExpose),          typeof(InterfaceWrapperExpose),            typeof(IIOGrabberExpose)),
+			new  InterfaceEquivalent(typeof(IGrabberBinning),         typeof(InterfaceWrapperBinning),           typeof(IIOGrabberBinning)),
+			new  InterfaceEquivalent(typeof(IGrabberID),              typeof(InterfaceWrapperID),                typeof(IIOGrabCameraID)),
+			new  InterfaceEquivalent(typeof(IGrabberSensorTemperature), typeof(InterfaceWrapperSensorTemperature), typeof(IIOGrabberSensorTemperature)),
+			new  InterfaceEquivalent(typeof(IGrabberShutterControl),  typeof(InterfaceWrapperShutterControl),    typeof(IIOGrabberShutterControl))
+		};
+	} // InterfaceEquivalent
+
+	public class GrabberCOMInputWrapper : IIOGrabber, IDisposable
+	{
+		private const int E_NOINTERFACE = unchecked((int)0x80004002);
+
+		private IGrabber				m_input = null;
+		private IIOGrabProgress			m_currentProgress = null;
+
+		public GrabberCOMInputWrapper(IGrabber input)
+		{
+			m_input = input;
+			if (input != null)
+				m_input.GrabberProgress += InputGrabberProgress;
+		}
+
+		/// <summary>
+		/// The steps run in this order: close, unsubscribe, dispose. Clearing the field afterwards
+		/// makes a second call do nothing.
+		/// </summary>
+		private void DestroyInput()
+		{
+			IGrabber input_ = m_input;
+
+			if (input_ != null)
+			{
+				input_.Close();
+				m_input.GrabberProgress -= InputGrabberProgress;
+
+				IDisposable disposable_ = m_input;
+				if (disposable_ != null)
+					disposable_.Dispose();
+
+				m_input = null;
+			}
+		}
+
+		private void DestructorAction()
+		{
+		}
+
+		#region IIOGrabber Members
+
+		[IndexerName("Size")]
+		public virtual int this[short axis]
+		{
+			// The short is cast straight to Axes, so only 0..4 name a defined axis.
+			get	{ return m_input[(Altevan.ImageObjects.Axes) axis]; }
+		}
+
+		public virtual IIOGrabber Input
+		{
+			get {return null;}
+			set	{}
+		}
+
+		public virtual short PixelType
+		{
+			get	{ return (short) m_input.PixelType; }
+		}
+
+		public virtual double RangeMin
+		{
+			get	{ return m_input.RangeMinimum; }
+		}
+
+		public virtual double RangeMax
+		{
+			get	{ return m_input.RangeMaximum; }
+		}
+
+		public virtual void FindInterface(ref Guid riid, ref IntPtr ppvObject)
+		{
+			ppvObject = IntPtr.Zero;
+			Type type_ = Type.GetTypeFromCLSID(riid);
+
+			if (type_ != null)
+			{
+				object wrapper_ = m_input.FindType(type_);
+
+				if (null != wrapper_)
+				{
+					IntPtr ptr_ = Marshal.GetIUnknownForObject(wrapper_);
+
+					if (ptr_ != IntPtr.Zero)
+					{
+						// The pointer written to ppvObject carries its own reference from
+						// QueryInterface. The temporary IUnknown reference is released here.
+						Marshal.QueryInterface(ptr_, ref riid, out ppvObject);
+						Marshal.Release(ptr_);
+					}
+				}
+			}
+
+			// A missing CLSID type, a null wrapper and a failed query all end here, as a
+			// COMException carrying E_NOINTERFACE.
+			if (ppvObject == IntPtr.Zero)
+				Marshal.ThrowExceptionForHR(E_NOINTERFACE);
+		}
+
+		public virtual bool IsOpen
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get	{ return m_input.IsOpen; }
+		}
+		#endregion
+
+		#region Grabber Progress handling
+		public void InputGrabberProgress(IGrabber grabber, GrabberProgressEventArgs args)
+		{
+			IIOGrabProgress progress_ = m_currentProgress;
+
+			if (progress_ != null)
+			{
+				// A false return from the COM progress sink aborts the managed grab.
+				if (!progress_.Progress(args.ProgressFraction))
+					args.Abort();
+			}
+		}
+		#endregion
+
+		#region IDisposable functions
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// The finalizer path leaves m_input alone, since that managed object may already have
+			// been finalized.
+			if (disposing)
+				DestroyInput();
+			else
+				try { }
+				finally
+				{
+					DestructorAction();
+				}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	} // GrabberCOMInputWrapper
+
+	[Serializable]
+	public partial class GrabberCOM : GrabberInputBase, IIOGrabProgress
+	{
+		private ValueType m_ClsID;
+		private IIOGrabber m_comGrabber = null;
+		/// <summary>
+		/// Not serialized, so this is null after deserialization.
+		/// </summary>
+		[NonSerialized]
+		private GrabberCOMInputWrapper m_comInput = null;
+		private ValueType m_rcwHandle;
+
+		public GrabberCOM(ValueType ClsID)
+		{
+			m_ClsID = ClsID;
+			m_comGrabber = null;
+		}
+
+		public GrabberCOM()
+		{
+			m_comGrabber = null;
+		}
+
+		private void DestroyGrabber()
+		{
+			IDisposable input_ = m_comInput;
+			if (input_ != null)
+				input_.Dispose();
+
+			m_comInput = null;
+			FreeGrabberCOM();
+		}
+
+		private void FinalizeGrabber()
+		{
+			FreeGrabberCOM();
+		}
+
+		public override GrabberInfoBase Info
+		{
+			get { return new GrabberInfoCOM(m_ClsID, "Unknown category"); }
+		}
+
+		public override ReadOnlyCollection<System.Windows.Forms.TabPage> PropertyTabs
+		{
+			get
+			{
+				// The COM grabber is created before the tab pages are built from it.
+				CreateGrabberCOM();
+				return GrabberCOMTabPage.GrabberCOMTabPagesFor(m_comGrabber);
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public virtual bool Progress(float fraction)
+		{
+			GrabberProgressEventArgs args_ = new GrabberProgressEventArgs(fraction, false, false, "");
+			OnGrabberProgress(args_);
+			// Returns false when any progress handler aborted, which tells the COM caller to stop.
+			return !args_.Aborted;
+		}
+
+		public ValueType ClsID
+		{
+			get { return m_ClsID; }
+			set { m_ClsID = value; }
+		}
+
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					// base.Dispose runs even if releasing the grabber throws.
+					DestroyGrabber();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					// Only the COM grabber is freed on the finalizer path. The managed input
+					// wrapper is not touched.
+					FreeGrabberCOM();
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+	} // GrabberCOM
+}
