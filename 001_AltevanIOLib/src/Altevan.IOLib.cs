@@ -410,6 +410,20 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("C0BFB756-5FDB-11CF-882D-444553540000"),ClassInterface(ClassInterfaceType.None),ComSourceInterfaces("Altevan.IOLib._IODisplayEvents\0\0")]
 	public class IODisplayClass : IIODisplay, IODisplay, _IODisplayEvents_Event
 	{
+		public virtual extern event _IODisplayEvents_KeyDownEventHandler KeyDown;
+		public virtual extern event _IODisplayEvents_KeyPressEventHandler KeyPress;
+		public virtual extern event _IODisplayEvents_KeyUpEventHandler KeyUp;
+		public virtual extern event _IODisplayEvents_ClickEventHandler Click;
+		public virtual extern event _IODisplayEvents_DblClickEventHandler DblClick;
+		public virtual extern event _IODisplayEvents_MouseDownImageEventHandler MouseDownImage;
+		public virtual extern event _IODisplayEvents_MouseMoveImageEventHandler MouseMoveImage;
+		public virtual extern event _IODisplayEvents_MouseUpImageEventHandler MouseUpImage;
+		public virtual extern event _IODisplayEvents_AnnotationToolActionEventHandler AnnotationToolAction;
+		public virtual extern event _IODisplayEvents_ScrolledEventHandler Scrolled;
+		public virtual extern event _IODisplayEvents_MouseWheelRotateImageEventHandler MouseWheelRotateImage;
+		public virtual extern event _IODisplayEvents_AcquisitionProgressEventHandler AcquisitionProgress;
+		public virtual extern event _IODisplayEvents_BeingDestroyedEventHandler BeingDestroyed;
+
 		[DispId(2), TypeLibFunc((short)1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void DrawFocusRectangle(

@@ -1275,4 +1275,11 @@ namespace Altevan.IOLib {
     [System.Runtime.InteropServices.DispId(1381)]
     bool GetPixelsOut([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object position, [System.Runtime.InteropServices.In] int sizeX, [System.Runtime.InteropServices.In] int sizeY, [System.Runtime.InteropServices.In] int sizeZ, [System.Runtime.InteropServices.In] int sizeT, [System.Runtime.InteropServices.In] int sizeB, [System.Runtime.InteropServices.In] int variantType, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object values);
   }
+
+  [System.Runtime.InteropServices.ComImport]
+  [System.Runtime.InteropServices.Guid("C0BFB758-5FDB-11CF-882D-444553540000")]
+  [System.Runtime.InteropServices.CoClass(typeof(IOImageClass))]
+  public interface IOImage : IIOImage
+  {
+  }
 }

@@ -90,6 +90,11 @@ namespace Altevan.IOLib
         void DragBegin([In] tagPOINT To, [In] int pPreserveCentre);
     }
 
+    [ComImport, Guid("96F5EACA-BEC4-11CF-AB39-0020AF71E433"), CoClass(typeof(IOAnnotationClass))]
+    public interface IOAnnotation : IIOAnnotation
+    {
+    }
+
     /// <summary>
     /// A plain IUnknown interface with no DispIds, so it is reached only by vtable order;
     /// reordering its members breaks the native callers.
@@ -117,6 +122,11 @@ namespace Altevan.IOLib
         void OnMouseMove([In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, int Flags, float x, float y, int handleX, int handleY);
         [DispId(7), TypeLibFunc(1)]
         int Caret([In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, [In, ComAliasName("stdole.OLE_HANDLE")] int hWnd, [In, ComAliasName("stdole.OLE_HANDLE")] int hdc);
+    }
+
+    [ComImport, Guid("5E6006C0-C04D-11CF-AB39-0020AF71E433"), CoClass(typeof(IOAnnotationToolClass))]
+    public interface IOAnnotationTool : IIOAnnotationTool
+    {
     }
 
     /// <summary>
@@ -159,6 +169,11 @@ namespace Altevan.IOLib
         void set__Item([In] int index, [In, MarshalAs(UnmanagedType.IDispatch)] object result);
     }
 
+    [ComImport, Guid("96F5EAC8-BEC4-11CF-AB39-0020AF71E433"), CoClass(typeof(IOAnnotationsClass))]
+    public interface IOAnnotations : IIOAnnotations
+    {
+    }
+
     /// <summary>
     /// Vtable-only sink, notified with both the collection and the annotation involved.
     /// </summary>
@@ -175,6 +190,11 @@ namespace Altevan.IOLib
         void GetCPPObject(out int ppObject);
         [DispId(0x407)]
         double get_Feret([In] float angle);
+    }
+
+    [ComImport, Guid("325A17C4-60A1-11CF-882D-444553540000"), CoClass(typeof(IOBlobClass))]
+    public interface IOBlob : IIOBlob
+    {
     }
 
     [ComImport, TypeLibType((short) 0x1040), Guid("325A17C6-60A1-11CF-882D-444553540000")]
@@ -194,6 +214,11 @@ namespace Altevan.IOLib
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
+    }
+
+    [ComImport, Guid("325A17C6-60A1-11CF-882D-444553540000"), CoClass(typeof(IOBlobsClass))]
+    public interface IOBlobs : IIOBlobs
+    {
     }
 
     [ComImport, Guid("4EA90F60-EBA4-11CF-9EC8-444553540000"), TypeLibType((short) 0x1040)]
@@ -239,6 +264,11 @@ namespace Altevan.IOLib
         bool CreateEmpty([In] short bands);
     }
 
+    [ComImport, Guid("4EA90F60-EBA4-11CF-9EC8-444553540000"), CoClass(typeof(IOColorStatisticsClass))]
+    public interface IOColorStatistics : IIOColorStatistics
+    {
+    }
+
     [Guid("C0BFB754-5FDB-11CF-882D-444553540000"), TypeLibType((short) 0x1040), ComImport]
     public interface IIODisplay
     {
@@ -281,5 +311,10 @@ namespace Altevan.IOLib
         bool CopyToClipboard();
         [DispId(-552)]
         void AboutBox();
+    }
+
+    [ComImport, Guid("C0BFB754-5FDB-11CF-882D-444553540000"), CoClass(typeof(IODisplayClass))]
+    public interface IODisplay : IIODisplay, _IODisplayEvents_Event
+    {
     }
 }

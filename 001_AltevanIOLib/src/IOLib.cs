@@ -127,13 +127,13 @@ namespace Altevan.IOLib
                 m_MouseWheelRotateImageDelegate(button, shift, x, y, ref imageX, ref imageY, inImage, delta);
         }
 
-        public void AcquisitionProgress(float progress, ref bool cancel)
+        public void AcquisitionProgress(float progress, out bool cancel)
         {
-            // The handler's parameter is out, not ref, so it never sees the cancel value the
-            // control passed in, and it must assign one. Whatever it assigns is written back
-            // through this ref parameter to the caller. If the delegate holds several handlers,
-            // the value set by the last one invoked is the one returned. With no handler attached,
-            // cancel stays as the caller set it.
+            // The handler's parameter is out, so it never sees a value from the control, and it
+            // must assign one. Whatever it assigns is written back through this out parameter to
+            // the caller. If the delegate holds several handlers, the value set by the last one
+            // invoked is the one returned. With no handler attached, false is returned.
+            cancel = false;
             if(m_AcquisitionProgressDelegate != null)
                 m_AcquisitionProgressDelegate(progress, out cancel);
         }
@@ -1003,7 +1003,7 @@ namespace Altevan.IOLib
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
 
             GC.SuppressFinalize(this);
         }

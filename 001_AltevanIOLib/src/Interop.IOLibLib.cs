@@ -135,6 +135,30 @@ namespace Altevan.IOLib
     }
 
     /// <summary>
+    /// The .NET event view of _IODisplayEvents: the provider advises a sink on the control's
+    /// connection point for each handler added.
+    /// </summary>
+    [ComVisible(false)]
+    [ComEventInterface(typeof(_IODisplayEvents), typeof(_IODisplayEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface _IODisplayEvents_Event
+    {
+        event _IODisplayEvents_KeyDownEventHandler KeyDown;
+        event _IODisplayEvents_KeyPressEventHandler KeyPress;
+        event _IODisplayEvents_KeyUpEventHandler KeyUp;
+        event _IODisplayEvents_ClickEventHandler Click;
+        event _IODisplayEvents_DblClickEventHandler DblClick;
+        event _IODisplayEvents_MouseDownImageEventHandler MouseDownImage;
+        event _IODisplayEvents_MouseMoveImageEventHandler MouseMoveImage;
+        event _IODisplayEvents_MouseUpImageEventHandler MouseUpImage;
+        event _IODisplayEvents_AnnotationToolActionEventHandler AnnotationToolAction;
+        event _IODisplayEvents_ScrolledEventHandler Scrolled;
+        event _IODisplayEvents_MouseWheelRotateImageEventHandler MouseWheelRotateImage;
+        event _IODisplayEvents_AcquisitionProgressEventHandler AcquisitionProgress;
+        event _IODisplayEvents_BeingDestroyedEventHandler BeingDestroyed;
+    }
+
+    /// <summary>
     /// Sequential layout with Pack = 4 keeps these structures at the Win32 POINT, RECT and SIZE
     /// layouts of 8, 16 and 8 bytes, so field order must not change.
     /// </summary>

@@ -52,6 +52,11 @@ namespace Altevan.IOLib
 		bool Reflect();
 	}
 
+	[ComImport, Guid("7FEE82C2-DA75-11CF-9EC8-444553540000"), CoClass(typeof(IOStructuringElementClass))]
+	public interface IOStructuringElement : IIOStructuringElement
+	{
+	}
+
 	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
@@ -107,6 +112,11 @@ namespace Altevan.IOLib
 		bool Reflect();
 	}
 
+	[ComImport, Guid("858B0160-ED5F-11D0-8808-0040950397EE"), CoClass(typeof(IOStructuringElementSequenceClass))]
+	public interface IOStructuringElementSequence : IIOStructuringElementSequence
+	{
+	}
+
 	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
@@ -134,6 +144,11 @@ namespace Altevan.IOLib
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(1010)]
 		void GetXY(out double x, out double y);
+	}
+
+	[ComImport, Guid("4CEC008C-D9A5-11CF-AB39-0020AF71E433"), CoClass(typeof(IOPointClass))]
+	public interface IOPoint : IIOPoint
+	{
 	}
 
 	// Generated COM Interface class
@@ -218,6 +233,11 @@ namespace Altevan.IOLib
 		void set__Item([In] int index, [In, MarshalAs(UnmanagedType.IDispatch)] object result);
 	}
 
+	[ComImport, Guid("4CEC0088-D9A5-11CF-AB39-0020AF71E433"), CoClass(typeof(IOPointsClass))]
+	public interface IOPoints : IIOPoints
+	{
+	}
+
 	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
@@ -237,6 +257,11 @@ namespace Altevan.IOLib
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(1008)]
 		bool Subtract([In, MarshalAs(UnmanagedType.IDispatch)] object other);
+	}
+
+	[ComImport, Guid("B7275760-F05C-11CF-9EC8-444553540000"), CoClass(typeof(IOVectorClass))]
+	public interface IOVector : IIOVector
+	{
 	}
 
 	// Generated COM Interface class
@@ -285,6 +310,11 @@ namespace Altevan.IOLib
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(1006)]
 		bool GetStructuringElementMisses([In, MarshalAs(UnmanagedType.IDispatch)] object se);
+	}
+
+	[ComImport, Guid("858B0162-ED5F-11D0-8808-0040950397EE"), CoClass(typeof(IOVectorsClass))]
+	public interface IOVectors : IIOVectors
+	{
 	}
 
 	// Generated COM Interface class

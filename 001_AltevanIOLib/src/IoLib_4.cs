@@ -33,6 +33,11 @@ namespace Altevan.IOLib
         void set_value([In, MarshalAs(UnmanagedType.BStr)] string query, [In, MarshalAs(UnmanagedType.Struct)] object result);
     }
 
+    [ComImport, Guid("55BB4040-A8D1-11CF-9EC7-444553540000"), CoClass(typeof(IOFileClass))]
+    public interface IOFile : IIOFile
+    {
+    }
+
     [ComImport, Guid("59B23FE2-A814-11CF-9EC7-444553540000"), TypeLibType((short)4160)]
     public interface IIOFileType
     {
@@ -49,6 +54,11 @@ namespace Altevan.IOLib
         int get_CompressionMaximum([In] short CompressionType);
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f3)]
         int get_CompressionMinimum([In] short CompressionType);
+    }
+
+    [ComImport, Guid("59B23FE2-A814-11CF-9EC7-444553540000"), CoClass(typeof(IOFileTypeClass))]
+    public interface IOFileType : IIOFileType
+    {
     }
 
     [ComImport, TypeLibType((short)4160), Guid("59B23FE0-A814-11CF-9EC7-444553540000")]
@@ -88,6 +98,11 @@ namespace Altevan.IOLib
         new IEnumerator GetEnumerator();
     }
 
+    [ComImport, Guid("59B23FE0-A814-11CF-9EC7-444553540000"), CoClass(typeof(IOFileTypesClass))]
+    public interface IOFileTypes : IIOFileTypes
+    {
+    }
+
     [ComImport, Guid("C9D1B280-D58A-11CF-9EC8-444553540000"), TypeLibType((short)4160)]
     public interface IIOHistogram
     {
@@ -116,5 +131,10 @@ namespace Altevan.IOLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3f6)]
         bool GetCounts([In, MarshalAs(UnmanagedType.Struct)] object counts);
+    }
+
+    [ComImport, Guid("C9D1B280-D58A-11CF-9EC8-444553540000"), CoClass(typeof(IOHistogramClass))]
+    public interface IOHistogram : IIOHistogram
+    {
     }
 }
