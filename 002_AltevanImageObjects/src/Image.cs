@@ -64,9 +64,9 @@ namespace Altevan.ImageObjects
         private Image(ATL.CIOImage* pImage)
         {
             CIOImageWrapper* pObject;
-            // Sixteen bytes of native storage for the wrapper. If the constructor call throws, the
+            // Native storage for the wrapper. If the constructor call throws, the
             // finally block frees that storage so it does not leak.
-            CIOImageWrapper* pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew(0x10); // this is the new operator
+            CIOImageWrapper* pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
             bool constructed = false;
             try
             {
@@ -98,13 +98,13 @@ namespace Altevan.ImageObjects
             CIOImageWrapper* pGCer;
             CIOImageWrapper* pObject;
             ATL.CIOImage* pCIOImage;
-            // Moves from the interface pointer back to the start of the enclosing object, 20 bytes
-            // earlier. ObtainFor applies the opposite +20 offset, so the two must stay in step.
+            // Moves from the interface pointer back to the start of the enclosing object, which
+            // holds the image data first. ObtainFor takes the opposite step, so the two must stay in step.
             if(null != imageToWrap)
-                pCIOImage = (ATL.CIOImage*)((byte*)imageToWrap - 20);
+                pCIOImage = (ATL.CIOImage*)((byte*)imageToWrap - sizeof(DIOImage));
             else
                 pCIOImage = null;
-            pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew(0x10); // this is the new operator
+            pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
             bool constructed = false;
             try
             {
@@ -647,8 +647,8 @@ namespace Altevan.ImageObjects
         internal unsafe static Image ObtainFor(IDispatch* existing, bool* temporary)
         {
             // When the native image already has a managed wrapper, that instance is returned and
-            // temporary is false. Otherwise a new wrapper is built over the interface 20 bytes
-            // into the object, and temporary is true. A pointer that is not an image gives null.
+            // temporary is false. Otherwise a new wrapper is built over the object's interface
+            // sub-object, and temporary is true. A pointer that is not an image gives null.
             DIOImage* io = IImageObjectFromIUnknown((IUnknown*)existing);
             if (null != io)
             {
@@ -662,7 +662,7 @@ namespace Altevan.ImageObjects
                 else
                 {
                     *temporary = true;
-                    return new Image((IIOImage*)((byte*)io + 20));
+                    return new Image(&((ATL.CIOImage*)io)->m_Unk);
                 }
             }
             return null;
@@ -690,7 +690,7 @@ namespace Altevan.ImageObjects
                 else
                 {
                     temporary = true;
-                    return new Image((IIOImage*)((byte*)io + 20));
+                    return new Image(&((ATL.CIOImage*)io)->m_Unk);
                 }
             }
             // The out parameter must be assigned on every path; for a pointer that is not an
@@ -728,9 +728,9 @@ namespace Altevan.ImageObjects
             if (floatList.Count != requiredSize)
                 throw new ArgumentException("Wrong number of " + paramName, paramName);
             Syn_LineOfFloats* thelof;
-            // 52 bytes is the native size of a line of floats. If its constructor throws, the
+            // Native storage for a line of floats. If its constructor throws, the
             // storage is freed in the finally block.
-            Syn_LineOfFloats* storage = (Syn_LineOfFloats*)MSVCR90_0.operatornew(52); // this is the new operator
+            Syn_LineOfFloats* storage = (Syn_LineOfFloats*)MSVCR90_0.operatornew((uint)sizeof(Syn_LineOfFloats)); // this is the new operator
             bool constructed = false;
             try
             {
@@ -767,25 +767,25 @@ namespace Altevan.ImageObjects
             uint elemSize = 0;
             switch (PixelType)
             {
-                case PixelTypes.SynGrey8:
-                case PixelTypes.SynGrey8TwosC:
-                case PixelTypes.SynGrey8Alias:
+                case PixelTypes.Pixel1Byte:
+                case PixelTypes.Pixel1ByteSigned:
+                case PixelTypes.PixelBoolean:
                     elemSize = 1;
                     break;
-                case PixelTypes.SynGrey16:
-                case PixelTypes.SynGrey16TwosC:
+                case PixelTypes.Pixel2Byte:
+                case PixelTypes.Pixel2ByteSigned:
                     elemSize = 2;
                     break;
-                case PixelTypes.SynGrey32:
-                case PixelTypes.SynGrey32TwosC:
-                case PixelTypes.SynGrey32Float:
+                case PixelTypes.Pixel4Byte:
+                case PixelTypes.Pixel4ByteSigned:
+                case PixelTypes.PixelFloat:
                     elemSize = 4;
                     break;
-                case PixelTypes.SynGrey64Float:
-                case PixelTypes.SynGrey64TCoFloat:
+                case PixelTypes.PixelDouble:
+                case PixelTypes.PixelComplexFloat:
                     elemSize = 8;
                     break;
-                case PixelTypes.SynRGB96:
+                case PixelTypes.PixelComplexDouble:
                     elemSize = 16;
                     break;
             }
