@@ -23,10 +23,10 @@ namespace Altevan.ImageObjects
             this.m_objectIndex = 1;
             this.m_compressionType = 0;
             this.m_compression = 0f;
-            // Allocates 68 bytes of native memory for the values block; if construction throws,
+            // Allocates native memory for the values block; if construction throws,
             // the raw block is freed and the exception rethrown so nothing leaks. A null
             // allocation leaves m_pFileValues null.
-            CIOFileValues* pFileValues = (CIOFileValues*) NativeMethods.New(68u);
+            CIOFileValues* pFileValues = (CIOFileValues*) NativeMethods.New((uint) sizeof(CIOFileValues));
             try
             {
                 this.m_pFileValues = (pFileValues != null) ? NativeMethods.ConstructFileValues(pFileValues) : null;
@@ -48,7 +48,7 @@ namespace Altevan.ImageObjects
             this.m_objectIndex = 1;
             this.m_compressionType = 0;
             this.m_compression = 0f;
-            CIOFileValues* pFileValues = (CIOFileValues*) NativeMethods.New(68u);
+            CIOFileValues* pFileValues = (CIOFileValues*) NativeMethods.New((uint) sizeof(CIOFileValues));
             try
             {
                 this.m_pFileValues = (pFileValues != null) ? NativeMethods.ConstructFileValues(pFileValues) : null;
@@ -159,7 +159,7 @@ namespace Altevan.ImageObjects
                 {
                     return type;
                 }
-                FileTypes availableTypes = new FileTypes();
+                FileTypes availableTypes = new FileTypes { new TiffFileType() };
                 return this.TypeForExtension(availableTypes);
             }
             set
@@ -186,7 +186,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         internal FileType FileTypeForRead(object @object)
         {
-            FileTypes availableTypes = new FileTypes();
+            FileTypes availableTypes = new FileTypes { new TiffFileType() };
             availableTypes.NeedToRead(@object);
             return this.TypeForExtension(availableTypes);
         }
@@ -197,7 +197,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         internal FileType FileTypeForSave(object @object)
         {
-            FileTypes availableTypes = new FileTypes();
+            FileTypes availableTypes = new FileTypes { new TiffFileType() };
             availableTypes.NeedToWrite(@object);
             return this.TypeForExtension(availableTypes);
         }
@@ -225,6 +225,21 @@ namespace Altevan.ImageObjects
                 return availableTypes[str2];
             }
             return null;
+        }
+
+        /// <summary>
+        /// Fills the values block from the header of the object at Index, through the file's type;
+        /// false when there is no block or no type, or the header cannot be read.
+        /// </summary>
+        private unsafe bool EnsureFileValuesCurrent()
+        {
+            FileType type = this.FileType;
+            return (this.m_pFileValues != null) && (type != null) && type.ReadValues(this, this.m_pFileValues);
+        }
+
+        unsafe ~File()
+        {
+            NativeMethods.Delete(this.m_pFileValues);
         }
     }
 }
