@@ -71,8 +71,8 @@ namespace Altevan.ImageObjects
                     {
                         if ((t > 0 || z > 0) && !tif.ReadDirectory())
                             return false;
-                        for (int y = 0; y < sy; y++)
-                            for (int plane = 0; plane < planes; plane++)
+                        for (int plane = 0; plane < planes; plane++)
+                            for (int y = 0; y < sy; y++)
                             {
                                 if (!tif.ReadScanline(line, y, (short) plane))
                                     return false;
