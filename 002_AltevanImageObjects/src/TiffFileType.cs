@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.InteropServices;
 using BitMiracle.LibTiff.Classic;
 
 namespace Altevan.ImageObjects
@@ -13,13 +12,14 @@ namespace Altevan.ImageObjects
     /// </summary>
     internal class TiffFileType : FileType
     {
-        // Bits per sample, TIFF sample format and pixel array element of each PixelTypes value;
-        // complex pixels take two elements, Boolean ones a byte each (0 or 1).
-        private static readonly int[] s_bits = { 0, 1, 8, 8, 16, 16, 32, 32, 32, 64, 64, 128 };
+        // Bits per sample, TIFF sample format and pixel array element of each PixelTypes value up to
+        // PixelDouble (Boolean pixels pass as bytes, 0 or 1). Complex pixels are left out, as
+        // GetPixels and SetPixels carry only their real part.
+        private static readonly int[] s_bits = { 0, 1, 8, 8, 16, 16, 32, 32, 32, 64 };
         private static readonly SampleFormat[] s_formats = { 0, SampleFormat.UINT, SampleFormat.UINT, SampleFormat.INT, SampleFormat.UINT, SampleFormat.INT,
-            SampleFormat.UINT, SampleFormat.INT, SampleFormat.IEEEFP, SampleFormat.IEEEFP, SampleFormat.COMPLEXIEEEFP, SampleFormat.COMPLEXIEEEFP };
+            SampleFormat.UINT, SampleFormat.INT, SampleFormat.IEEEFP, SampleFormat.IEEEFP };
         private static readonly Type[] s_elements = { null, typeof(byte), typeof(byte), typeof(sbyte), typeof(ushort), typeof(short),
-            typeof(uint), typeof(int), typeof(float), typeof(double), typeof(float), typeof(double) };
+            typeof(uint), typeof(int), typeof(float), typeof(double) };
 
         public TiffFileType() : base("TIFF image", "tif", "tiff")
         {
@@ -83,7 +83,7 @@ namespace Altevan.ImageObjects
                             }
                         for (int b = 0; b < sb; b++)
                         {
-                            Array a = Array.CreateInstance(s_elements[(int) type], bands[b].Length / Marshal.SizeOf(s_elements[(int) type]));
+                            Array a = Array.CreateInstance(s_elements[(int) type], sx * sy);
                             Buffer.BlockCopy(bands[b], 0, a, 0, bands[b].Length);
                             image.SetPixels(0, 0, z, t, b, a, sx, sy, 1, 1, 1);
                         }
@@ -95,7 +95,7 @@ namespace Altevan.ImageObjects
         internal override bool Write(Image image, File file)
         {
             PixelTypes type = image.PixelType;
-            if (!image.IsCreated || s_elements[(int) type] == null)
+            if (!image.IsCreated || (int) type >= s_bits.Length)
                 return false;
             int sx = image[Axes.X], sy = image[Axes.Y], sz = image[Axes.Z], st = image[Axes.T], sb = image[Axes.B];
             int bits = s_bits[(int) type], es = Math.Max(bits / 8, 1);
@@ -122,7 +122,7 @@ namespace Altevan.ImageObjects
                             tif.SetField(TiffTag.IMAGEDESCRIPTION, "slices=" + sz + "\nframes=" + st + "\n");
                         for (int b = 0; b < sb; b++)
                         {
-                            Array a = Array.CreateInstance(s_elements[(int) type], sx * sy * es / Marshal.SizeOf(s_elements[(int) type]));
+                            Array a = Array.CreateInstance(s_elements[(int) type], sx * sy);
                             image.GetPixels(0, 0, z, t, b, a, sx, sy, 1, 1, 1);
                             bands[b] = new byte[sx * sy * es];
                             Buffer.BlockCopy(a, 0, bands[b], 0, bands[b].Length);
