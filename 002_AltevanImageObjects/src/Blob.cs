@@ -202,6 +202,47 @@ namespace Altevan.ImageObjects
             return (m_state & BlobState.validPerimeter) == BlobState.validPerimeter;
         }
 
+        private unsafe void CalculatePerimeterData()
+        {
+            // The outline is followed from one row to the next: each horizontal edge run of n
+            // pixels between two rows is a slanted step of sqrt(n*n+1), and an edge that goes
+            // straight down at the same x is a step of 1. EdgeProjectionY counts the pixels whose
+            // upper edge is on the outline, as EdgeProjectionX counts the left edges (chords).
+            EnsureRoot1PlusNSquared();
+            EnsureBlobExtension();
+            float perimeter = 0.0f;
+            uint edgeProjectionY = 0, lowerEdges = 0, corners = 0;
+            NHood22Sequencer sequencer = new NHood22Sequencer(m_patch);
+            int y = 0, x = 0, neighbourhood = 0;
+            while (sequencer.NextLine(&y, &neighbourhood))
+            {
+                int start = 0;
+                while (sequencer.Next(&x, &neighbourhood))
+                {
+                    // Bits 2 and 3 hold the state of the run that ends at x: bit 2 this row, bit 3
+                    // the row above.
+                    int before = (neighbourhood >> 2) & 3;
+                    int after = neighbourhood & 3;
+                    if (before == 1)
+                    {
+                        AccountForHorizontalEdge(start, x, &perimeter, &edgeProjectionY, &corners);
+                    }
+                    else if (before == 2)
+                    {
+                        AccountForHorizontalEdge(start, x, &perimeter, &lowerEdges, &corners);
+                    }
+                    else if ((before ^ after) == 3)
+                    {
+                        AccountForHorizontalEdge(x, x, &perimeter, &lowerEdges, &corners);
+                    }
+                    start = x;
+                }
+            }
+            m_blobExtension.m_perimeter = perimeter;
+            m_blobExtension.m_edgeProjectionY = edgeProjectionY;
+            m_state |= BlobState.validPerimeter;
+        }
+
         private void NeedMomentData()
         {
             if ((m_state & BlobState.validMoment) != BlobState.validMoment)
@@ -415,6 +456,94 @@ namespace Altevan.ImageObjects
             return (m_state & BlobState.validIntensity) == BlobState.validIntensity;
         }
 
+        private void CalculateIntensityData()
+        {
+            // Sums over the pixels of the patch that lie in the plane (x, y) of IntensityImage;
+            // without an image, or with no such pixel, every value is zero. Positions are taken
+            // relative to the first pixel, as in CalculateMomentData.
+            EnsureBlobExtension();
+            double sum = 0, sumSquared = 0, sumX = 0, sumY = 0, sumXX = 0, sumXY = 0, sumYY = 0;
+            float minIntensity = 0, maxIntensity = 0;
+            float firstColumn = 0, firstRow = 0;
+            Image image = m_intensityImage;
+            if (image != null)
+            {
+                // Subscribed once, so a change of the image marks these values out of date.
+                image.OnImageChange -= new ImageChangeEventHandler(OnIntensityImageChange);
+                image.OnImageChange += new ImageChangeEventHandler(OnIntensityImageChange);
+            }
+            if (image != null && image.IsCreated && !m_patch.IsEmpty)
+            {
+                int sizeX = image[Axes.X];
+                int sizeY = image[Axes.Y];
+                firstRow = m_patch.YFirst;
+                firstColumn = m_patch.get_TransitionsAt(m_patch.YFirst).XFirst;
+                bool first = true;
+                int currentY = 0, currentStart = 0, currentEnd = 0;
+                PatchScanner it = new PatchScanner(m_patch);
+                while (it.Next(ref currentY, ref currentStart, ref currentEnd))
+                {
+                    if (currentY < 0 || currentY >= sizeY)
+                    {
+                        continue;
+                    }
+                    double y = currentY - firstRow;
+                    int last = Math.Min(currentEnd, sizeX - 1);
+                    for (int column = Math.Max(currentStart, 0); column <= last; column++)
+                    {
+                        float value = (float)image.get_Pixel(column, currentY);
+                        double x = column - firstColumn;
+                        if (first || value < minIntensity)
+                        {
+                            minIntensity = value;
+                        }
+                        if (first || value > maxIntensity)
+                        {
+                            maxIntensity = value;
+                        }
+                        first = false;
+                        sum += value;
+                        sumSquared += (double)value * value;
+                        sumX += value * x;
+                        sumY += value * y;
+                        sumXX += value * x * x;
+                        sumXY += value * x * y;
+                        sumYY += value * y * y;
+                    }
+                }
+            }
+            m_blobExtension.m_sumIntensity = (float)sum;
+            m_blobExtension.m_sumIntensitySquared = (float)sumSquared;
+            m_blobExtension.m_minIntensity = minIntensity;
+            m_blobExtension.m_maxIntensity = maxIntensity;
+            m_blobExtension.m_meanIntensityX = 0;
+            m_blobExtension.m_meanIntensityY = 0;
+            m_blobExtension.m_minPrincipalMomentOfMass = 0;
+            m_blobExtension.m_maxPrincipalMomentOfMass = 0;
+            m_blobExtension.m_angleOfLongAxisOfMass = 0;
+            if (sum != 0)
+            {
+                // Central second moments of mass and their principal values, as for the area.
+                double meanX = sumX / sum;
+                double meanY = sumY / sum;
+                m_blobExtension.m_meanIntensityX = (float)(meanX + firstColumn);
+                m_blobExtension.m_meanIntensityY = (float)(meanY + firstRow);
+                double mu200 = sumXX / sum - meanX * meanX;
+                double mu020 = sumYY / sum - meanY * meanY;
+                double mu110 = sumXY / sum - meanX * meanY;
+                double halfSum = (mu200 + mu020) * 0.5;
+                double halfDifference = (mu200 - mu020) * 0.5;
+                double root = Math.Sqrt(halfDifference * halfDifference + mu110 * mu110);
+                m_blobExtension.m_minPrincipalMomentOfMass = (float)Math.Max(halfSum - root, 0.0);
+                m_blobExtension.m_maxPrincipalMomentOfMass = (float)Math.Max(halfSum + root, 0.0);
+                if (0 != root)
+                {
+                    m_blobExtension.m_angleOfLongAxisOfMass = (float)(Math.Atan2(mu110, halfDifference) * 0.5);
+                }
+            }
+            m_state |= BlobState.validIntensity;
+        }
+
         private void InvalidateIntensityData()
         {
             m_state &= ~BlobState.validIntensity;
@@ -601,10 +730,11 @@ namespace Altevan.ImageObjects
             {
                 if (!System.Object.ReferenceEquals(value, m_intensityImage))
                 {
-                    m_intensityImage = value;
-
-                    // The intensity statistics of this Blob are no longer valid
+                    // The intensity statistics of this Blob are no longer valid, and the handler
+                    // leaves the old image
                     InvalidateIntensityData();
+
+                    m_intensityImage = value;
                 }
             }
         }

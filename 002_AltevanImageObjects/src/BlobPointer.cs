@@ -24,6 +24,8 @@ namespace Altevan.ImageObjects
 			m_parentPointer = parent;
 			// Nesting is one more than the parent's; the background has no parent and nesting 0.
 			m_nesting = parent.m_nesting + 1;
+			// Ids follow the order of creation, which is what Merge's tie-break relies on.
+			m_originalBlobId = System.Threading.Interlocked.Increment(ref s_lastBlobId);
 			parent.BlobPtr.m_blob.m_holes.Add(m_blob);
 		}
 
@@ -147,5 +149,6 @@ namespace Altevan.ImageObjects
 		private BlobPointer m_parentRedirect;
 		private int m_nesting;
 		private int m_originalBlobId;
+		private static int s_lastBlobId;
 	}
 }

@@ -52,7 +52,7 @@ namespace Altevan.ImageObjects
 
                 *y = m_patch.YFirst;
                 m_transitions1 = new PatchLine();
-                m_transitions0 = m_patch.GetTransitionsAtIndex(m_yIndex++);
+                m_transitions0 = m_patch.get_TransitionsAtIndex(m_yIndex++);
             }
             else if (m_blankLine) // the previous line was a calculated line with no transitions
             {
@@ -64,7 +64,7 @@ namespace Altevan.ImageObjects
                 // After a blank line the next patch line is paired with an empty line above,
                 // because the blank line has no pixels set.
                 m_transitions1 = new PatchLine();
-                m_transitions0 = m_patch.GetTransitionsAtIndex(m_yIndex++);
+                m_transitions0 = m_patch.get_TransitionsAtIndex(m_yIndex++);
             }
             else // calculated line was calculated before
             {
@@ -75,7 +75,7 @@ namespace Altevan.ImageObjects
                 {
                     *y += 1;
                     m_transitions1 = m_transitions0;
-                    m_transitions0 = m_patch.GetTransitionsAtIndex(m_yIndex++);
+                    m_transitions0 = m_patch.get_TransitionsAtIndex(m_yIndex++);
                 }
                 else // set the calculation mode for this line to true
                 {

@@ -2,10 +2,16 @@ using Altevan.ImageObjects;
 
 namespace Altevan.ImageObjects
 {
-    internal class OriginOffsetScanner : ScanlineScanner
+    internal class OriginOffsetScanner : PatchScanner
     {
 		private int m_originX;
 		private int m_originY;
+
+		public OriginOffsetScanner(Patch patch, int originX, int originY) : base(patch)
+		{
+			m_originX = originX;
+			m_originY = originY;
+		}
 
 		//Returns the next run shifted so that it is relative to the origin
 		public bool Next(ref int y, ref int xStart, ref int xEnd)

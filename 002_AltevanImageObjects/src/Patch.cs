@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using IOL;
 using System.Xml.Serialization;
 
 #endregion
@@ -152,15 +151,17 @@ namespace Altevan.ImageObjects
 		/// <param name="other">The Patch to copy.</param>
 		public void Copy(Patch other)
         {
-            m_transitions.Clear();
             // Each line is copied into a new PatchLine, so this patch and other never share line
-            // objects.
+            // objects. The copy is built apart and swapped in, so copying a patch onto itself
+            // keeps it.
+            SortedList<int, PatchLine> transitions = new SortedList<int, PatchLine>();
             foreach (KeyValuePair<int, PatchLine> t in other.m_transitions)
             {
                 PatchLine line = new PatchLine();
                 line.Copy(t.Value);
-                m_transitions.Add(t.Key, line);
+                transitions.Add(t.Key, line);
             }
+            m_transitions = transitions;
 		}
 
         /// <summary>
@@ -346,12 +347,25 @@ namespace Altevan.ImageObjects
             }
             else
             {
-                // The complement of a negative BinarySearch result is the insertion point. Start
-                // and end are inserted as an adjacent pair, which keeps the list as start/end
-                // pairs.
-                int index = ~boundary.BinarySearch(xStart);
+                // Stored runs that overlap or touch the new chord are joined with it, so the line
+                // stays sorted start/end pairs. For example, [2,5] plus 5..6 gives [2,7], and
+                // [2,5,8,10] plus 4..8 gives [2,10].
+                int end = xEnd + 1;
+                int index = 0;
+                while (index < boundary.Count && boundary[index + 1] < xStart)
+                {
+                    index += 2;
+                }
+                int last = index;
+                while (last < boundary.Count && boundary[last] <= end)
+                {
+                    xStart = Math.Min(xStart, boundary[last]);
+                    end = Math.Max(end, boundary[last + 1]);
+                    last += 2;
+                }
+                boundary.RemoveRange(index, last - index);
                 boundary.Insert(index, xStart);
-                boundary.Insert(index + 1, xEnd + 1);
+                boundary.Insert(index + 1, end);
             }
         }
 
@@ -482,7 +496,7 @@ namespace Altevan.ImageObjects
             get
             {
                 uint count = 0;
-                PatchChordReader chord = new PatchChordReader(this);
+                PatchScanner chord = new PatchScanner(this);
 				int y = 0;
                 int xStart = 0;
 				int xEnd = 0;
@@ -710,6 +724,50 @@ namespace Altevan.ImageObjects
 			Detect(image, pixelMin, float.MaxValue);
             // The image is kept reachable until the full Detect call has returned.
             GC.KeepAlive(image);
+		}
+
+		/// <summary>
+		/// Replaces this Patch with the pixels of the image plane (x, y) whose value is greater than
+		/// pixelMin and not greater than pixelMax. An image that is not created gives an empty Patch.
+		/// </summary>
+		/// <param name="image">Image from which to generate the Patch.</param>
+		/// <param name="pixelMin">Pixels must be above this value.</param>
+		/// <param name="pixelMax">Pixels must be at or below this value.</param>
+		/// <exception cref="System.ArgumentNullException">When image is null.</exception>
+		public void Detect(Image image, float pixelMin, float pixelMax)
+		{
+			if (null == image)
+			{
+				throw new System.ArgumentNullException("image");
+			}
+			m_transitions.Clear();
+			if (image.IsCreated == false)
+			{
+				return;
+			}
+			int sizeX = image[Axes.X];
+			int sizeY = image[Axes.Y];
+			for (int y = 0; y < sizeY; ++y)
+			{
+				int start = -1;
+				for (int x = 0; x <= sizeX; ++x)
+				{
+					double value = x < sizeX ? image.get_Pixel(x, y) : double.NaN;
+					if (value > pixelMin && value <= pixelMax)
+					{
+						if (start < 0)
+						{
+							start = x;
+						}
+					}
+					else if (start >= 0)
+					{
+						AddContinueChord(y, start, x - 1);
+						start = -1;
+					}
+				}
+			}
+			GC.KeepAlive(image);
 		}
 		#endregion
 
@@ -1048,6 +1106,27 @@ namespace Altevan.ImageObjects
         }
 
         /// <summary>
+        /// Replaces the pixels of this Patch with those of other with x and y swapped.
+        /// </summary>
+        /// <param name="other">The Patch to transpose; it may be this Patch.</param>
+        public void Transpose(Patch other)
+        {
+            // Rows of other come in increasing y, so each new row receives its y values in
+            // increasing order and runs of consecutive y join into one chord.
+            Patch result = new Patch();
+            PatchScanner scanner = new PatchScanner(other);
+            int y = 0, xStart = 0, xEnd = 0;
+            while (scanner.Next(ref y, ref xStart, ref xEnd))
+            {
+                for (int x = xStart; x <= xEnd; ++x)
+                {
+                    result.AddContinueChord(x, y, y);
+                }
+            }
+            m_transitions = result.m_transitions;
+        }
+
+        /// <summary>
 		/// Move the Patch object by the specified delta x and delta y.
 		/// </summary>
 		/// <param name="deltaX">Amount by which to move the Patch in the X direction.</param>
@@ -1215,6 +1294,133 @@ namespace Altevan.ImageObjects
             }
             m_transitions = newTransitions;
         }
+
+		/// <summary>
+		/// Sets the pixels of the image plane (x, y) that lie in this Patch to value; pixels
+		/// outside the image are skipped. An image that is not created is left as it is.
+		/// </summary>
+		internal void Draw(Image image, float value)
+		{
+			if (null == image)
+			{
+				throw new System.ArgumentNullException("image");
+			}
+			if (image.IsCreated == false)
+			{
+				return;
+			}
+			int sizeX = image[Axes.X];
+			int sizeY = image[Axes.Y];
+			PatchScanner scanner = new PatchScanner(this);
+			int y = 0, xStart = 0, xEnd = 0;
+			while (scanner.Next(ref y, ref xStart, ref xEnd))
+			{
+				if (y < 0 || y >= sizeY)
+				{
+					continue;
+				}
+				int last = Math.Min(xEnd, sizeX - 1);
+				for (int x = Math.Max(xStart, 0); x <= last; ++x)
+				{
+					image.set_Pixel(x, y, value);
+				}
+			}
+			image.ContentsChanged();
+			GC.KeepAlive(image);
+		}
+
+		/// <summary>
+		/// Runs a combination sequencer over its two patches and stores the resulting lines in
+		/// result. The result is built apart and swapped in at the end, because the sequencer may
+		/// be reading result's own lines.
+		/// </summary>
+		private static unsafe void CombineChords(Patch result, PatchCombinationSequencer sequencer)
+		{
+			SortedList<int, PatchLine> transitions = new SortedList<int, PatchLine>();
+			int y, x, neighbourhood;
+			while (sequencer.NextLine(&y, &neighbourhood))
+			{
+				// A transition goes into the line each time the combined state flips; every line
+				// starts and ends outside both patches.
+				PatchLine line = new PatchLine();
+				bool inside = false;
+				while (sequencer.Next(&x, &neighbourhood))
+				{
+					if (sequencer.Combine(neighbourhood) != inside)
+					{
+						inside = !inside;
+						line.Add(x);
+					}
+				}
+				if (line.Count > 0)
+				{
+					transitions.Add(y, line);
+				}
+			}
+			result.m_transitions = transitions;
+		}
+
+		/// <summary>
+		/// Returns true as soon as the combination sequencer gives a pixel; neither patch changes.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private static unsafe bool TestCombineChords(PatchCombinationSequencer sequencer)
+		{
+			int y, x, neighbourhood;
+			while (sequencer.NextLine(&y, &neighbourhood))
+			{
+				while (sequencer.Next(&x, &neighbourhood))
+				{
+					if (sequencer.Combine(neighbourhood))
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Replaces this Patch with the polygon, scan-converted by Module1's polygon filler.
+		/// </summary>
+		private unsafe void FromPolygon(IEnumerable<Point> polygon)
+		{
+			Filler filler = new Filler(this);
+			try
+			{
+				Module1.FillPolygon(&filler, polygon);
+			}
+			finally
+			{
+				filler.Free();
+			}
+		}
+
+		private unsafe void FromPolygon(IEnumerable<PointF> polygon)
+		{
+			Filler filler = new Filler(this);
+			try
+			{
+				Module1.FillPolygon(&filler, polygon);
+			}
+			finally
+			{
+				filler.Free();
+			}
+		}
+
+		private unsafe void FromPolygon(IEnumerable<System.Drawing.Point> polygon)
+		{
+			Filler filler = new Filler(this);
+			try
+			{
+				Module1.FillPolygon(&filler, polygon);
+			}
+			finally
+			{
+				filler.Free();
+			}
+		}
 
 		/// <summary>
 		/// Merges the other Patch object into 'this' deteminedly, e.g. speed is an important feature of this method.

@@ -28,20 +28,20 @@ namespace Altevan.ImageObjects
             m_patch = patch;
             // The first line is loaded eagerly, so the patch must have at least one line or the
             // indexers below fail.
-            m_patchLine = m_patch.GetTransitionsAtIndex(0);
+            m_patchLine = m_patch.get_TransitionsAtIndex(0);
         }
 
         /// <summary>
         /// Gets the coordinates of the start or the end of a chord.
         /// </summary>
         [System.Runtime.CompilerServices.IndexerName("Position")]
-        public Point this[bool start]
+        public System.Drawing.Point this[bool start]
         {
             get
             {
                 // End transitions are exclusive, so one is subtracted to report the last pixel of
                 // the chord inside it.
-                return new Point(start ? m_patchLine[m_xIndex] :
+                return new System.Drawing.Point(start ? m_patchLine[m_xIndex] :
                     m_patchLine[m_xIndex + 1] - 1, m_patch.YValues[m_yIndex]);
             }
 
@@ -75,7 +75,7 @@ namespace Altevan.ImageObjects
             if (delta > 0 ? newYIndex > m_patch.YCount - 1 : newYIndex < 0) return false;
 
             m_yIndex = newYIndex;
-            PatchLine newPatchLine = m_patch.GetTransitionsAtIndex(newYIndex);
+            PatchLine newPatchLine = m_patch.get_TransitionsAtIndex(newYIndex);
             m_patchLine = newPatchLine;
             // Going down starts at the leftmost chord and going up at the rightmost, so a scan
             // keeps its direction across lines, like a raster order read forwards or backwards.

@@ -1,4 +1,3 @@
-using Altevan.ImageOperators;
 
 namespace Altevan.ImageObjects
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Altevan.ImageOperators;
 
 namespace Altevan.ImageObjects
 {
@@ -227,14 +226,14 @@ namespace Altevan.ImageObjects
             // stays clear for the whole line.
             PatchLine s = null;
             if (m_y0 == newY)
-                s = m_patch0.GetTransitionsAtIndex(m_yIndex0);
+                s = m_patch0.get_TransitionsAtIndex(m_yIndex0);
             else
                 s = s_emptyTransitions;
             m_transitions0 = s;
 
             s = null;
             if (m_y1 == *y)
-                s = m_patch1.GetTransitionsAtIndex(m_yIndex1);
+                s = m_patch1.get_TransitionsAtIndex(m_yIndex1);
             else
                 s = s_emptyTransitions;
             m_transitions1 = s;

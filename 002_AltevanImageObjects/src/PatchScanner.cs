@@ -43,7 +43,7 @@ namespace Altevan.ImageObjects
 					}
 					else
 					{
-						m_transitions = m_patch.GetTransitionsAtIndex(m_yIndex);
+						m_transitions = m_patch.get_TransitionsAtIndex(m_yIndex);
 						m_y = m_patch.YValues[m_yIndex];
 						++(m_yIndex);
 						m_xIndex = 0;
