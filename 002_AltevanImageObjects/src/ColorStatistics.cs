@@ -121,6 +121,7 @@ namespace Altevan.ImageObjects
         public void Copy(ColorStatistics other)
         {
             if (other == null) throw new ArgumentNullException("other");
+            if (other == this) return;
             int numberOfBands = other.NumberOfBands;
             CreateEmpty(numberOfBands);
             Area = other.Area;
@@ -152,9 +153,9 @@ namespace Altevan.ImageObjects
             System.IntPtr ptr;
             if (pObject != null)
             {
-                // The interface pointer sits 4 bytes into the native object. This offset assumes
-                // that object's layout.
-                ptr = (System.IntPtr)((byte*)pObject + 4);
+                // The interface pointer sits one pointer (the vtable) into the native object. This
+                // offset assumes that object's layout.
+                ptr = (System.IntPtr)((byte*)pObject + System.IntPtr.Size);
             }
             else ptr = ((System.IntPtr)0);
             return (IIOColorStatistics*)ptr;

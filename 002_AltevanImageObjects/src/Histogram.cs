@@ -1,7 +1,6 @@
 namespace Altevan.ImageObjects
 {
     using System;
-    using Altevan.IOLib;
 
     public partial class Histogram : IDisposable
     {
@@ -29,7 +28,7 @@ namespace Altevan.ImageObjects
         }
 
         /// <summary>
-        /// The interface pointer lies 4 bytes into the native object, so the address is offset
+        /// The interface pointer lies one pointer (the vtable) into the native object, so the address is offset
         /// rather than reinterpreted; a disposed or unset object gives null.
         /// </summary>
         unsafe internal IIOHistogram* COMObject()
@@ -38,7 +37,7 @@ namespace Altevan.ImageObjects
             {
                 return null;
             }
-            return (IIOHistogram*) ((byte*) this.m_pObject + 4);
+            return (IIOHistogram*) ((byte*) this.m_pObject + IntPtr.Size);
         }
 
         public void Dispose()

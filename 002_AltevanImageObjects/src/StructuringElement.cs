@@ -1,7 +1,6 @@
 namespace Altevan.ImageObjects
 {
     using System;
-    using Altevan.IOLib;
 
     public partial class StructuringElement : IDisposable
     {
@@ -58,9 +57,9 @@ namespace Altevan.ImageObjects
             {
                 return null;
             }
-            // The interface pointer lies 4 bytes past the start of the native object; null is
+            // The interface pointer lies one pointer past the start of the native object; null is
             // returned when no native object is held.
-            return (IIOStructuringElement*) ((byte*) this.m_pObject + 4);
+            return (IIOStructuringElement*) ((byte*) this.m_pObject + IntPtr.Size);
         }
 
         internal void GetMisses(Vectors vectors)

@@ -64,6 +64,10 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void Copy(StructuringElementSequence sourceSES)
         {
+            if (sourceSES == this)
+            {
+                return;
+            }
             this.Clear();
             foreach (StructuringElement currentSourceSE in sourceSES)
             {

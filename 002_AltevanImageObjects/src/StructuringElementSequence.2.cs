@@ -1,0 +1,24 @@
+namespace Altevan.ImageObjects
+{
+	/// <summary>
+	/// The other half of StructuringElementSequence.
+	/// </summary>
+	public partial class StructuringElementSequence
+	{
+		/// <summary>
+		/// Component-wise maximum (or minimum) over the hits and misses of every element; a
+		/// sequence without vectors gives the zero vector.
+		/// </summary>
+		unsafe private Vector GetMinMaxVector(bool max)
+		{
+			Syn_Vector minimum = new Syn_Vector();
+			Syn_Vector maximum = new Syn_Vector();
+			int initialise = 1;
+			foreach (StructuringElement currentSE in this)
+			{
+				currentSE.GetExtent(&minimum, &maximum, &initialise);
+			}
+			return new Vector(max ? &maximum : &minimum);
+		}
+	}
+}
