@@ -308,8 +308,8 @@ namespace Altevan.ImageObjects
         /// Labels the band vector (B axis) of every stride-th pixel of From in X and Y with the
         /// number (from 1) of the class whose mean is nearest (Euclidean distance); thresholds, one
         /// per class, give the largest distance each class accepts; 0 where none accepts. The
-        /// output has one band and (size + stride - 1) / stride pixels in X and Y; stride below 1
-        /// counts as 1.
+        /// output (Pixel2Byte when created) has one band and (size + stride - 1) / stride pixels in
+        /// X and Y; stride below 1 counts as 1.
         /// </summary>
         public void ClassifyByMinimumDistance(Image From, int stride, IEnumerable<ColorStatistics> colorStatistics, List<float> thresholds)
         {
