@@ -42,12 +42,16 @@ public class PointsTests
 	}
 
 	[Fact]
-	public void LatticeRadiusKeepsSitesAwayFromTheEdges()
+	public void LatticeRadiusKeepsSitesFromTheEdgesAndSquareOriginShiftsSites()
 	{
 		Points sites = new Points();
-		sites.GenerateLatticeSitesSquare(new Image(10, 7, 1, 1, 1, PixelTypes.PixelFloat), 3, new Point(1, 1));
+		sites.GenerateLatticeSites(new Image(10, 7, 1, 1, 1, PixelTypes.PixelFloat), new Vector(3, 0), new Vector(0, 3), new Point(), new Point(1, 1));
 		Assert.Equal(new[] { 3f, 3f, 6f, 3f }, new[] { sites[0].x, sites[0].y, sites[1].x, sites[1].y });
 		Assert.Equal(2, sites.Count);
+		sites.Clear();
+		sites.GenerateLatticeSitesSquare(new Image(10, 7, 1, 1, 1, PixelTypes.PixelFloat), 3, new Point(1, 2));
+		Assert.Equal(new[] { 1f, 2f, 4f, 2f }, new[] { sites[0].x, sites[0].y, sites[1].x, sites[1].y });
+		Assert.Equal(6, sites.Count);
 	}
 
 	static Points NearLattice()
