@@ -80,7 +80,7 @@ namespace Altevan.ImageObjects
             // The text box is placed in client coordinates, so the image rectangle is mapped
             // through the display zoom and offset.
             Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out alignment));
-            Point newLocation = newRect.Location;
+            System.Drawing.Point newLocation = newRect.Location;
             m_textBox.Location = newLocation;
             Size newTextSize = newRect.Size;
             m_textBox.Size = newTextSize;
@@ -136,6 +136,14 @@ namespace Altevan.ImageObjects
                     m_currentCursor = newCursor;
                 }
             }
+        }
+
+        /// <summary>
+        /// Sets a numbered cursor (0 restores); stock cursors stand in for the numbered ones.
+        /// </summary>
+        public void SetDisplayCursor(uint cursorID)
+        {
+            SetDisplayCursor(Util.StockCursor(cursorID));
         }
 
         #region Dispose methods

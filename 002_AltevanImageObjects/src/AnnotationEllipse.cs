@@ -11,6 +11,7 @@ namespace Altevan.ImageObjects
         public AnnotationEllipse(RectangleF rect) : base(rect) { }
         public AnnotationEllipse(Rectangle rect, Color color) : base(rect, color) { }
         public AnnotationEllipse(Rectangle rect) : base(rect) { }
+        public AnnotationEllipse() { }
 
         public override void Draw(Graphics graphics)
         {

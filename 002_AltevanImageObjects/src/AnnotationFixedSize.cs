@@ -39,7 +39,7 @@ namespace Altevan.ImageObjects
 			devMatrix.TransformPoints(deviceLocation);
 			// Rounding to whole device pixels keeps this draw position in line with the one
 			// BoundingRectangleDevice reports.
-			Point ptLocation = Point.Round(deviceLocation[0]);
+			System.Drawing.Point ptLocation = System.Drawing.Point.Round(deviceLocation[0]);
 			// With the scaling dropped, the contained annotation draws in device pixels, offset
 			// only by the pinned location.
 			graphics.ResetTransform();
@@ -83,7 +83,7 @@ namespace Altevan.ImageObjects
 			identity.Dispose();
 			PointF[] deviceLocation = {m_imageLocation};
 			matrix.TransformPoints(deviceLocation);
-			Point ptLocation = Point.Round(deviceLocation[0]);
+			System.Drawing.Point ptLocation = System.Drawing.Point.Round(deviceLocation[0]);
 
 			annotationRect.X = ptLocation.X + annotationRect.X;
 			annotationRect.Y = ptLocation.Y + annotationRect.Y;

@@ -268,6 +268,28 @@ namespace Altevan.ImageObjects
             return centres;
         }
 
+        /// <summary>
+        /// Handle 0 is the start and 1 the end; preserving the centre moves the other end the
+        /// opposite way.
+        /// </summary>
+        protected override void PositionHandle(short handle, PointF newPosition, bool preserveCentre)
+        {
+            OnInvalidated();
+            if (handle == 0)
+            {
+                if (preserveCentre)
+                    m_toPoint = new PointF(m_toPoint.X - (newPosition.X - m_fromPoint.X), m_toPoint.Y - (newPosition.Y - m_fromPoint.Y));
+                m_fromPoint = newPosition;
+            }
+            else if (handle == 1)
+            {
+                if (preserveCentre)
+                    m_fromPoint = new PointF(m_fromPoint.X - (newPosition.X - m_toPoint.X), m_fromPoint.Y - (newPosition.Y - m_toPoint.Y));
+                m_toPoint = newPosition;
+            }
+            OnInvalidated();
+        }
+
         protected override void HandleMouseDownImage(Display display, MouseImageEventArgs args)
         {
             EditContextDragHandle = HandleContainingPoint(args.ImageLocation, display.Transform);

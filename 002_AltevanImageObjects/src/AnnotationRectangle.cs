@@ -11,6 +11,7 @@ namespace Altevan.ImageObjects
         public AnnotationRectangle(RectangleF rect) : base(rect) { }
         public AnnotationRectangle(Rectangle rect, Color color) : base(rect, color) { }
         public AnnotationRectangle(Rectangle rect) : base(rect) { }
+        public AnnotationRectangle() { }
 
         /// <summary>
         /// The outline is drawn before the fill, so a fill brush paints over the inner half of the

@@ -20,6 +20,18 @@ namespace Altevan.ImageObjects
             m_rectangle = tmpRect; 
         }
 
+        protected AnnotationRectangleBase(RectangleF rect, Color color)
+            : base(color)
+        {
+            m_rectangle = rect;
+        }
+
+        protected AnnotationRectangleBase(Rectangle rect, Color color)
+            : base(color)
+        {
+            m_rectangle = (RectangleF)rect;
+        }
+
         protected AnnotationRectangleBase()
         {
         }
@@ -194,6 +206,49 @@ namespace Altevan.ImageObjects
             // Copies the rectangle, then the base class copies the permission and selection bits.
             base.CloneMembers(newAnn);
         }
+
+        /// <summary>
+        /// Moves the edges under the handle (compass order as in HandleCentres) to the new
+        /// position. An edge dragged past its opposite one swaps with it, and the drag goes on
+        /// with the mirrored handle, so the rectangle never gets a negative size.
+        /// </summary>
+        protected override unsafe void PositionHandle(short handle, PointF newPosition, bool preserveCentre)
+        {
+            float* xCoords = stackalloc float[2];
+            float* yCoords = stackalloc float[2];
+            xCoords[0] = m_rectangle.Left;
+            xCoords[1] = m_rectangle.Right;
+            yCoords[0] = m_rectangle.Top;
+            yCoords[1] = m_rectangle.Bottom;
+            int indexX = s_handleEdgeX[handle];
+            int indexY = s_handleEdgeY[handle];
+            MoveCoordinates(newPosition, xCoords, yCoords, indexX, indexY, preserveCentre, 1 - indexX, 1 - indexY);
+            if (xCoords[0] > xCoords[1])
+            {
+                float x = xCoords[0]; xCoords[0] = xCoords[1]; xCoords[1] = x;
+                indexX = 1 - indexX;
+            }
+            if (yCoords[0] > yCoords[1])
+            {
+                float y = yCoords[0]; yCoords[0] = yCoords[1]; yCoords[1] = y;
+                indexY = 1 - indexY;
+            }
+            OnInvalidated();
+            m_rectangle = RectangleF.FromLTRB(xCoords[0], yCoords[0], xCoords[1], yCoords[1]);
+            OnInvalidated();
+            if (HasEditContext)
+            {
+                for (short i = 0; i < s_handleEdgeX.Length; i++)
+                {
+                    if (s_handleEdgeX[i] == indexX && s_handleEdgeY[i] == indexY)
+                        EditContextDragHandle = i;
+                }
+            }
+        }
+
+        // Edge moved by each handle: 0 left/top, 1 right/bottom, -1 none
+        private static readonly int[] s_handleEdgeX = { 0, -1, 1, 1, 1, -1, 0, 0 };
+        private static readonly int[] s_handleEdgeY = { 0, 0, 0, -1, 1, 1, 1, -1 };
 
         private static unsafe void MoveOrdinate(float newValue, float* coords, int index, bool preserveCentre, int oppositeIndex)
         {

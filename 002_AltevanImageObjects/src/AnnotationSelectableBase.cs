@@ -30,6 +30,18 @@ namespace Altevan.ImageObjects
             }
         }
 
+        /// <summary>
+        /// Raises Invalidated with the given sender, so a container can pass on its items' events.
+        /// </summary>
+        protected void raise_Invalidated(IAnnotation sender, EventArgs e)
+        {
+            InvalidatedEventHandler handler = this.Invalidated;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
+        }
+
         //---------------  Interface methods to implement in sub-classes ---------------
 
         public abstract void Draw(System.Drawing.Graphics graphics);
@@ -271,7 +283,7 @@ namespace Altevan.ImageObjects
             matrix.TransformPoints(points);
             // Handle boxes are in device pixels, so the image point is transformed by the same
             // matrix and truncated before testing containment.
-            Point devicePoint = Point.Truncate(points[0]);
+            System.Drawing.Point devicePoint = System.Drawing.Point.Truncate(points[0]);
 
             PointF[] handlePoints = HandleCentres(matrix);
             // Handles are tested in order and the first match wins, so where boxes overlap on a

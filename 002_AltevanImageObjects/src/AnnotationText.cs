@@ -52,6 +52,12 @@ namespace Altevan.ImageObjects
 			m_text = text;
 		}
 		/// <summary>
+		/// Empty text at an empty rectangle; for Clone and for text created by editing
+		/// </summary>
+		public AnnotationText()
+		{
+		}
+		/// <summary>
 		/// Text
 		/// </summary>
 		public string Text

@@ -295,7 +295,7 @@ namespace Altevan.ImageObjects
 
 			// The union is cast to int, which drops any fraction of the bounds.
 			Rectangle rect = new Rectangle((int)annoLeft, (int)annoTop, (int)(annoRight - annoLeft), (int)(annoBottom - annoTop));
-			return Util.RectangleDevice(rect, matrix);
+			return rect;
 
 
 		}
@@ -338,7 +338,7 @@ namespace Altevan.ImageObjects
 			}
 
 			// record the old position so we can track the motion
-			EditContextLastPoint = new Point((int)args.ImageX, (int)args.ImageY);
+			EditContextLastPoint = new System.Drawing.Point((int)args.ImageX, (int)args.ImageY);
 			return true;
 		}
 

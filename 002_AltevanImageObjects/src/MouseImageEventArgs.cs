@@ -48,6 +48,17 @@ namespace Altevan.ImageObjects
         {
         }
 
+        /// <summary>
+        /// A Display's mouse event with the image point under the mouse.
+        /// </summary>
+        internal MouseImageEventArgs(MouseEventArgs e, bool insideImage, float imageX, float imageY)
+            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            m_insideImage = insideImage;
+            m_imageX = imageX;
+            m_imageY = imageY;
+        }
+
         #region Properties
 
         /// <summary>

@@ -384,6 +384,181 @@ namespace Altevan.ImageObjects
     {
     }
 
+    /// <summary>
+    /// one wheel click zooms by ZoomDeltaNormal percent (ZoomDeltaFine with the ZoomFineShift
+    /// keys) about the image point under the mouse.
+    /// </summary>
+    protected unsafe void HandleMouseWheelImage(Display display, MouseImageEventArgs args)
+    {
+      Keys modifiers = Control.ModifierKeys;
+      float delta;
+      if (m_ZoomFineShift == modifiers)
+        delta = m_ZoomDeltaFine;
+      else if (m_ZoomShift == modifiers)
+        delta = m_ZoomDeltaNormal;
+      else
+        return;
+
+      float clicks = (float)args.Delta / SystemInformation.MouseWheelScrollDelta;
+      float newZoom = m_display.Zoom * (float)Math.Pow(1.0 + delta / 100.0, clicks);
+      ConstrainZoom(&newZoom);
+      Rectangle window = m_display.ClientRectangleWithinBorders;
+      SetDisplayCursor(211);
+      ChangeZoomOrigin(newZoom,
+                       (int)Math.Round(args.ImageX - (args.X - window.Left) / newZoom),
+                       (int)Math.Round(args.ImageY - (args.Y - window.Top) / newZoom), true);
+    }
+
+    /// <summary>
+    /// ends a drag, or a region zoom: the frame grows to the window and the region selected
+    /// is zoomed to fill it.
+    /// </summary>
+    protected unsafe void HandleMouseUpImage(Display display, MouseImageEventArgs args)
+    {
+      switch (m_state)
+      {
+      case States.RegionZoom:
+        m_display.Capture = false;
+        Rectangle selection = SelectionRectangle(m_mouseDownX, m_mouseDownY, args.X, args.Y);
+        if (selection.Width > 0 && selection.Height > 0)
+        {
+          Rectangle window = m_display.ClientRectangleWithinBorders;
+          AnimateSelectionRectangle(selection, window);
+          EndSelectionRectangle();
+          Boolean inside;
+          RectangleF region = m_display.ClientToImage(selection, out inside);
+          float newZoom = Math.Min(window.Width / region.Width, window.Height / region.Height);
+          ConstrainZoom(&newZoom);
+          ChangeZoomOrigin(newZoom,
+                           (int)Math.Round(region.X + (region.Width - window.Width / newZoom) * 0.5f),
+                           (int)Math.Round(region.Y + (region.Height - window.Height / newZoom) * 0.5f), true);
+        }
+        else
+          EndSelectionRectangle();
+        break;
+      case States.Drag:
+        m_display.Capture = false;
+        // Releasing the button starts the countdown that hides the overview.
+        StartTimer();
+        break;
+      }
+      m_state = States.Idle;
+      SetCursorForShift(Control.ModifierKeys);
+    }
+
+    /// <summary>
+    /// Home zooms to fit, Enter to 100%, Add and Subtract zoom about the window centre, the
+    /// arrows (and NumPad 2/4/6/8) pan by a tenth of the window, Escape cancels a drag or
+    /// region zoom; the drag keys bring up the overview.
+    /// </summary>
+    protected unsafe void HandleKeyDown(System.Object display, KeyEventArgs e)
+    {
+      if (!m_HandleKeys)
+        return;
+
+      Rectangle window = m_display.ClientRectangleWithinBorders;
+      float zoom = m_display.Zoom;
+      float newZoom = zoom;
+      float delta = (m_ZoomFineShift == e.Modifiers) ? m_ZoomDeltaFine : m_ZoomDeltaNormal;
+      Point origin = m_display.DisplayOrigin;
+      float stepX = window.Width * 0.1f / zoom;
+      float stepY = window.Height * 0.1f / zoom;
+
+      switch (e.KeyCode)
+      {
+      case Keys.Home:
+        ZoomFull();
+        OnDisplayRegionChanged();
+        e.Handled = true;
+        return;
+      case Keys.Escape:
+        if (m_state == States.RegionZoom)
+          EndSelectionRectangle();
+        m_display.Capture = false;
+        m_state = States.Idle;
+        SetCursorForShift(e.Modifiers);
+        e.Handled = true;
+        return;
+      case Keys.Enter:
+        newZoom = 1.0f;
+        break;
+      case Keys.Add:
+        newZoom = zoom * (1.0f + delta / 100.0f);
+        break;
+      case Keys.Subtract:
+        newZoom = zoom / (1.0f + delta / 100.0f);
+        break;
+      case Keys.Left:
+      case Keys.NumPad4:
+        origin.x -= stepX;
+        break;
+      case Keys.Right:
+      case Keys.NumPad6:
+        origin.x += stepX;
+        break;
+      case Keys.Up:
+      case Keys.NumPad8:
+        origin.y -= stepY;
+        break;
+      case Keys.Down:
+      case Keys.NumPad2:
+        origin.y += stepY;
+        break;
+      default:
+        SetCursorForShift(e.Modifiers);
+        return;
+      }
+
+      ConstrainZoom(&newZoom);
+      // the window centre stays on the same image point
+      float centreX = origin.x + window.Width * 0.5f / zoom;
+      float centreY = origin.y + window.Height * 0.5f / zoom;
+      ChangeZoomOrigin(newZoom,
+                       (int)Math.Round(centreX - window.Width * 0.5f / newZoom),
+                       (int)Math.Round(centreY - window.Height * 0.5f / newZoom), true);
+      e.Handled = true;
+    }
+
+    /// <summary>
+    /// a zoom below what the resized window allows (see ConstrainZoom) is raised to it.
+    /// </summary>
+    protected unsafe void HandleResize(System.Object display, EventArgs e)
+    {
+      float zoom = m_display.Zoom;
+      if (!ConstrainZoom(&zoom))
+        m_display.Zoom = zoom;
+      UpdateContextRectangle();
+      OnDisplayRegionChanged();
+    }
+
+    /// <summary>
+    /// sets a numbered cursor on the display, 0 restoring the one it had before; stock cursors
+    /// stand in for the numbered ones (Util.StockCursor).
+    /// </summary>
+    protected void SetDisplayCursor(uint cursorID)
+    {
+      if (m_display == null || cursorID == m_currentCursor)
+        return;
+      if (m_currentCursor == 0)
+        m_restoreCursor = m_display.Cursor;
+      m_display.Cursor = (cursorID == 0) ? m_restoreCursor : Util.StockCursor(cursorID);
+      m_currentCursor = cursorID;
+    }
+
+    /// <summary>
+    /// the rectangle dragged from (fromX, fromY) towards (toX, toY), cut to the aspect ratio of
+    /// the window so that zooming to it fills the window.
+    /// </summary>
+    protected unsafe Rectangle SelectionRectangle(int fromX, int fromY, int toX, int toY)
+    {
+      int dx = toX - fromX;
+      int dy = toY - fromY;
+      System.Drawing.Size window = m_display.ClientRectangleWithinBorders.Size;
+      ConstrainAspectRatio(window.Width, window.Height, &dx, &dy);
+      return Rectangle.FromLTRB(Math.Min(fromX, fromX + dx), Math.Min(fromY, fromY + dy),
+                                Math.Max(fromX, fromX + dx), Math.Max(fromY, fromY + dy));
+    }
+
     protected void HandleMouseDownImageContext(Display display, MouseImageEventArgs args)
     {
       Keys modifiers = Control.ModifierKeys;
