@@ -243,20 +243,15 @@ namespace Altevan.ImageObjects
             Bitmap bitmap = ImageBitmap();
             if (bitmap != null)
             {
-                // Only the image pixels in view are drawn, each as a block of screen pixels.
+                // Each image pixel is drawn as a block of screen pixels. (libgdiplus ignores the
+                // interpolation mode when a source rectangle is given, so the whole image is drawn,
+                // clipped.)
                 bool inside;
-                RectangleF source = ClientToImage(within, out inside);
-                source.Intersect(new RectangleF(0, 0, bitmap.Width, bitmap.Height));
-                source = RectangleF.FromLTRB((float)Math.Floor(source.Left), (float)Math.Floor(source.Top),
-                    (float)Math.Ceiling(source.Right), (float)Math.Ceiling(source.Bottom));
-                if (source.Width > 0 && source.Height > 0)
-                {
-                    GraphicsState state = graphics.Save();
-                    graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    graphics.PixelOffsetMode = PixelOffsetMode.Half;
-                    graphics.DrawImage(bitmap, ImageToClient(source, out inside), source, GraphicsUnit.Pixel);
-                    graphics.Restore(state);
-                }
+                GraphicsState state = graphics.Save();
+                graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+                graphics.PixelOffsetMode = PixelOffsetMode.Half;
+                graphics.DrawImage(bitmap, ImageToClient(new RectangleF(0, 0, bitmap.Width, bitmap.Height), out inside));
+                graphics.Restore(state);
             }
 
             using (Matrix matrix = Transform)
