@@ -232,6 +232,18 @@ namespace Altevan.ImageObjects
             }
         }
 
+        public virtual void Read(Image im)
+        {
+            CheckAccessToGrabber();
+            m_input.Read(im);
+        }
+
+        public virtual void Preview(Image im, Graphics graphics, double rangeMinimum, double rangeMaximum, Color[] colourMap)
+        {
+            CheckAccessToGrabber();
+            m_input.Preview(im, graphics, rangeMinimum, rangeMaximum, colourMap);
+        }
+
         public virtual event GrabberProgressEventHandler GrabberProgress;
 
         /// <summary>

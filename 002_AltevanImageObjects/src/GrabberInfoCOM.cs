@@ -10,7 +10,7 @@ namespace Altevan.ImageObjects
     {
         private string m_name;
         private string m_category;
-        private Image m_icon;
+        private System.Drawing.Image m_icon;
         private GrabberType m_grabberType;
         
         abstract public IGrabber Create();
@@ -23,7 +23,7 @@ namespace Altevan.ImageObjects
         {
         }
         
-        protected GrabberInfoBase(string name, string category, GrabberType type, Image icon)
+        protected GrabberInfoBase(string name, string category, GrabberType type, System.Drawing.Image icon)
         {
             m_name = name;
             m_category = category;
@@ -67,7 +67,7 @@ namespace Altevan.ImageObjects
             }
         }
 
-        public Image Icon
+        public System.Drawing.Image Icon
         {
             get
             {
@@ -88,7 +88,7 @@ namespace Altevan.ImageObjects
                            string name,
                            string category,
                            GrabberType grabberType,
-                           Image icon) : base(name, category, grabberType, icon)
+                           System.Drawing.Image icon) : base(name, category, grabberType, icon)
         {
             m_type = type;
         }
@@ -104,6 +104,21 @@ namespace Altevan.ImageObjects
     class GrabberInfoCOM : GrabberInfoBase
     {
         System.ValueType m_clsID;
+
+        /// <summary>
+        /// The name is the ProgID of the COM class of the CLSID, the type the one the category names
+        /// (None for others), and the icon the default grabber icon.
+        /// </summary>
+        public GrabberInfoCOM(System.ValueType clsID, string category)
+        {
+            GrabberType type;
+
+            m_clsID = clsID;
+            Name = System.Runtime.InteropServices.Marshal.GenerateProgIdForType(GrabbersAvailable.COMClass((Guid)clsID));
+            Category = category;
+            Type = Enum.TryParse(category, out type) ? type : GrabberType.None;
+            Icon = Properties.Resources.DefaultGrabberIcon;
+        }
 
         override public IGrabber Create()
         {

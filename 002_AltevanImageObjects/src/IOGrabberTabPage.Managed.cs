@@ -91,15 +91,16 @@ namespace Altevan.ImageObjects
         {
         }
 
-        public virtual void GetLocaleID(ref uint pLocaleID)
+        public virtual void GetLocaleID(out uint pLocaleID)
         {
             // Reports the current UI culture as the locale ID, so the page can match the program's
             // language.
             pLocaleID = (uint)System.Globalization.CultureInfo.CurrentUICulture.LCID;
         }
 
-        public virtual void GetPageContainer(ref object ppUnk)
+        public virtual void GetPageContainer(out object ppUnk)
         {
+            ppUnk = null;
         }
 
         public virtual unsafe uint TranslateAcceleratorW([In]System.Windows.Forms.Message* msg)

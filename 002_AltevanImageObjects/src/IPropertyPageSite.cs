@@ -22,4 +22,22 @@ namespace Altevan.ImageObjects
         [PreserveSig]
         unsafe UInt32 TranslateAcceleratorW([In]Message* msg);
     }
+
+    /// <summary>
+    /// PROPPAGESTATUS flags a property page reports to its site.
+    /// </summary>
+    [Flags]
+    internal enum PropPageStatus
+    {
+        Dirty = 1,
+        Validate = 2,
+        Clean = 4
+    }
+
+    /// <summary>
+    /// Native OLE property page (IPropertyPage), held by pointer only.
+    /// </summary>
+    internal struct IPropertyPage
+    {
+    }
 }

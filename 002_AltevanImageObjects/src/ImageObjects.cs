@@ -329,6 +329,39 @@ namespace Altevan.ImageObjects
 			[return: MarshalAs(UnmanagedType.U1)]
 			get	{ return m_input.IsOpen; }
 		}
+
+		public virtual void Open()
+		{
+			m_input.Open();
+		}
+
+		public virtual void Close()
+		{
+			m_input.Close();
+		}
+
+		/// <summary>
+		/// Reads the input into an image and hands back its pixels, X varying fastest. Meanwhile
+		/// the input's progress goes to the caller's sink.
+		/// </summary>
+		public virtual Array Read(IIOGrabProgress progress)
+		{
+			m_currentProgress = progress;
+			try
+			{
+				using (Image image_ = new Image())
+				{
+					m_input.Read(image_);
+					double[] pixels_ = new double[image_[Axes.X] * image_[Axes.Y] * image_[Axes.Z] * image_[Axes.T] * image_[Axes.B]];
+					image_.GetPixels(pixels_);
+					return pixels_;
+				}
+			}
+			finally
+			{
+				m_currentProgress = null;
+			}
+		}
 		#endregion
 
 		#region Grabber Progress handling

@@ -155,7 +155,8 @@ namespace Altevan.ImageObjects
 		None = 0,
 		Source = 1,
 		Improver = 2,
-		HardwareController = 4
+		HardwareController = 4,
+		All = Source | Improver | HardwareController
 	}
 
 	public enum HilbertHalfPlanes
