@@ -59,7 +59,8 @@ namespace Altevan.ImageObjects
             {
                 Dictionary<Guid, Type> classes = new Dictionary<Guid, Type>();
 
-                foreach (Type type in TypesIn(Path.GetDirectoryName(typeof(GrabbersAvailable).Assembly.Location)))
+                // CodeBase is where the assembly was loaded from, also when a host runs a shadow copy.
+                foreach (Type type in TypesIn(Path.GetDirectoryName(new Uri(typeof(GrabbersAvailable).Assembly.CodeBase).LocalPath)))
                     if (type.IsClass && !type.IsAbstract && typeof(IIOGrabber).IsAssignableFrom(type) && type.IsDefined(typeof(GuidAttribute), false))
                         classes[type.GUID] = type;
                 s_COMClasses = classes;
