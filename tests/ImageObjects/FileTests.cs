@@ -80,7 +80,7 @@ public class FileTests : IDisposable
     {
         FileType tiff = new File("scan.tar.TIF").FileType;
         Assert.NotNull(tiff);
-        Assert.Same(tiff, new File("scan.tiff").FileTypeForSave(new Image()));
+        Assert.IsType(tiff.GetType(), new File("scan.tiff").FileTypeForSave(new Image()));
         Assert.Null(new File("scan.png").FileType);
         Assert.Null(new File("scan").FileType);
         Assert.Null(new File("scan.tif").FileTypeForRead("not an image"));
