@@ -82,10 +82,11 @@ public class LogShifterDialogTests : IDisposable
         Thread thread = new Thread(() =>
         {
             LogShifterDialog dialog = null;
+            HashSet<Form> answered = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Owner == dialog && f.Modal && f.Visible).ToArray())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Owner == dialog && f.Modal && f.Visible && answered.Add(f)).ToArray())
                 {
                     Button[] buttons = form.Controls.OfType<Button>().Where(b => b.Visible).ToArray();
                     object answer = queue.Count > 0 ? queue.Dequeue() : null;
