@@ -12,7 +12,8 @@ namespace ImageObjectsExample
     /// left click does: Select edits the annotation under the mouse (move, or resize by its
     /// handles; double-click a text to type), the others draw a new annotation (a polygon by
     /// clicks, ended by a double-click). Zoom tool: wheel zooms, Shift+drag pans, middle-drag
-    /// zooms to a region, Home fits, arrows pan, +/- zoom.
+    /// zooms to a region, Home fits, arrows pan, +/- zoom. "Configure grabber" sets up the
+    /// grabber chain (e.g. the stand-in camera); "Acquire" reads a frame into the image shown.
     /// </summary>
     public class MainForm : Form
     {
@@ -39,6 +40,9 @@ namespace ImageObjectsExample
             AddTool("Text", () => new AnnotationText("", new RectangleF(), Color.White));
             m_toolStrip.Items.Add(new ToolStripSeparator());
             AddButton("Zoom to fit", (sender, e) => m_zoomTool.ZoomFull());
+            m_toolStrip.Items.Add(new ToolStripSeparator());
+            AddButton("Configure grabber", (sender, e) => m_grabber.ConfigureGrabber());
+            AddButton("Acquire", (sender, e) => Acquire());
             SelectTool(m_selectButton);
 
             Controls.Add(m_display);
@@ -136,11 +140,24 @@ namespace ImageObjectsExample
             return null;
         }
 
+        private void Acquire()
+        {
+            if (m_grabber.Input == null)
+            {
+                MessageBox.Show(this, "Configure a grabber first.", Text);
+                return;
+            }
+            if (!m_grabber.IsOpen)
+                m_grabber.Open();
+            m_grabber.Read(m_display.Image);
+        }
+
         protected readonly Display m_display;
         protected readonly ZoomTool m_zoomTool;
         private readonly ToolStrip m_toolStrip = new ToolStrip();
         private readonly ToolStripButton m_selectButton;
         private Func<IAnnotationEdit> m_create;
         private bool m_editing;
+        private readonly GrabberConnection m_grabber = new GrabberConnection();
     }
 }
