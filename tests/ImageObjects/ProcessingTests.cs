@@ -27,18 +27,18 @@ public class ProcessingTests
 	}
 
 	[Theory]
-	[InlineData(ResamplingTypes.NearestNeighbour, 1.0)]
-	[InlineData(ResamplingTypes.Bilinear, 0.5)]
-	[InlineData(ResamplingTypes.Bicubic, 0.5)]
-	public void WarpRecoversShiftAndScaleWithEachResampling(ResamplingTypes resampling, double halfPixelGain)
+	[InlineData(ResamplingTypes.NearestNeighbour, 16.0)]
+	[InlineData(ResamplingTypes.Bilinear, 12.5)]
+	[InlineData(ResamplingTypes.Bicubic, 12.25)]
+	public void WarpRecoversShiftAndScaleWithEachResampling(ResamplingTypes resampling, double squareAt3AndAHalf)
 	{
-		Image from = Make(8, 8, 1, (x, y, b) => x + 10 * y);
+		Image from = Make(8, 8, 1, (x, y, b) => x * x + 10 * y);
 		Points map = Pts(0, 0, 5, 0, 0, 5, 5, 5);
 		Image shifted = new Image();
 		shifted.Warp(from, Pts(2, 1, 7, 1, 2, 6, 7, 6), map, 1, new Point(), 1.0f, resampling);
 		Assert.Equal(8, shifted.SizeX);
-		Assert.Equal(3 + 10 * 2, shifted.get_Pixel(1, 1), 4);
-		Assert.Equal(7 + 10 * 6, shifted.get_Pixel(5, 5), 4);
+		Assert.Equal(9 + 10 * 2, shifted.get_Pixel(1, 1), 4);
+		Assert.Equal(49 + 10 * 6, shifted.get_Pixel(5, 5), 4);
 		Assert.Equal(0, shifted.get_Pixel(7, 7));
 
 		Image scaled = new Image();
@@ -51,11 +51,11 @@ public class ProcessingTests
 			}
 		scaled.Warp(from, image, grid, 2, new Point(), 1.0f, resampling, 4, 4, 0.01f);
 		Assert.Equal(4, scaled.SizeX);
-		Assert.Equal(6 + 10 * 4, scaled.get_Pixel(3, 2), 4);
+		Assert.Equal(36 + 10 * 4, scaled.get_Pixel(3, 2), 4);
 
 		Image half = new Image();
 		half.Warp(from, Pts(0.5f, 0, 5.5f, 0, 0.5f, 5, 5.5f, 5), map, 1, new Point(), 1.0f, resampling);
-		Assert.Equal(3 + halfPixelGain + 10 * 4, half.get_Pixel(3, 4), 4);
+		Assert.Equal(squareAt3AndAHalf + 10 * 4, half.get_Pixel(3, 4), 4);
 	}
 
 	[Fact]
@@ -67,10 +67,10 @@ public class ProcessingTests
 	}
 
 	[Theory]
-	[InlineData(KernelShapes.Horizontal, true, false)]
-	[InlineData(KernelShapes.Vertical, false, true)]
-	[InlineData(KernelShapes.TwoDimensional, true, true)]
-	public void SmoothsAlongTheChosenAxes(KernelShapes shape, bool alongX, bool alongY)
+	[InlineData(KernelShapes.Horizontal, true, false, 0.39905)]
+	[InlineData(KernelShapes.Vertical, false, true, 0.39905)]
+	[InlineData(KernelShapes.TwoDimensional, true, true, 0.39905 * 0.39905)]
+	public void SmoothsAlongTheChosenAxes(KernelShapes shape, bool alongX, bool alongY, double centre)
 	{
 		Image spike = Make(9, 9, 1, (x, y, b) => x == 4 && y == 4 ? 1.0 : 0.0);
 		Image smooth = new Image();
@@ -78,7 +78,8 @@ public class ProcessingTests
 		Assert.Equal(alongX, smooth.get_Pixel(3, 4) > 0.05);
 		Assert.Equal(alongY, smooth.get_Pixel(4, 3) > 0.05);
 		Assert.Equal(alongX && alongY, smooth.get_Pixel(3, 3) > 0.01);
-		Assert.True(smooth.get_Pixel(4, 4) < 0.5);
+		// Gaussian of standard deviation 1, cut at 3: 1 / (1 + 2 (e^-0.5 + e^-2 + e^-4.5)).
+		Assert.Equal(centre, smooth.get_Pixel(4, 4), 3);
 		double sum = 0;
 		for (int y = 0; y < 9; ++y)
 			for (int x = 0; x < 9; ++x)
@@ -134,8 +135,9 @@ public class ProcessingTests
 		Assert.Equal(new double[] { 1, 1, 0, 0, 1, 1, 0, 0 }, Labels(labels));
 		labels.ClassifyByMaximumLikelihood(training, 2, classes);
 		Assert.Equal(new double[] { 1, 2 }, Labels(labels));
-		labels.ClassifyByMaximumLikelihood(training, 1, classes, new List<float> { 0.5f, 5 });
-		Assert.Equal(new double[] { 0, 0, 2, 2, 0, 0, 2, 2 }, Labels(labels));
+		// Each pixel lies sqrt(1.5) from its class mean in Mahalanobis terms (sqrt(2) in Euclidean).
+		labels.ClassifyByMaximumLikelihood(training, 1, classes, new List<float> { 1.3f, 1.2f });
+		Assert.Equal(new double[] { 1, 1, 0, 0, 1, 1, 0, 0 }, Labels(labels));
 
 		// Midway between the classes the likelihoods tie, so the probabilities decide.
 		Image midway = Make(1, 1, 2, (x, y, b) => 21 + 10 * b);
