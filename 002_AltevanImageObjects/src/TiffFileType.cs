@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using BitMiracle.LibTiff.Classic;
 
 namespace Altevan.ImageObjects
@@ -12,14 +13,11 @@ namespace Altevan.ImageObjects
     /// </summary>
     internal class TiffFileType : FileType
     {
-        // Bits per sample, TIFF sample format and pixel array element of each PixelTypes value up to
-        // PixelDouble (Boolean pixels pass as bytes, 0 or 1). Complex pixels are left out, as
-        // GetPixels and SetPixels carry only their real part.
-        private static readonly int[] s_bits = { 0, 1, 8, 8, 16, 16, 32, 32, 32, 64 };
+        // Bits per sample and TIFF sample format of each PixelTypes value (Boolean pixels are bytes,
+        // 0 or 1; a complex sample holds both parts, as a complex pixel does).
+        private static readonly int[] s_bits = { 0, 1, 8, 8, 16, 16, 32, 32, 32, 64, 64, 128 };
         private static readonly SampleFormat[] s_formats = { 0, SampleFormat.UINT, SampleFormat.UINT, SampleFormat.INT, SampleFormat.UINT, SampleFormat.INT,
-            SampleFormat.UINT, SampleFormat.INT, SampleFormat.IEEEFP, SampleFormat.IEEEFP };
-        private static readonly Type[] s_elements = { null, typeof(byte), typeof(byte), typeof(sbyte), typeof(ushort), typeof(short),
-            typeof(uint), typeof(int), typeof(float), typeof(double) };
+            SampleFormat.UINT, SampleFormat.INT, SampleFormat.IEEEFP, SampleFormat.IEEEFP, SampleFormat.COMPLEXIEEEFP, SampleFormat.COMPLEXIEEEFP };
 
         public TiffFileType() : base("TIFF image", "tif", "tiff")
         {
@@ -82,13 +80,10 @@ namespace Altevan.ImageObjects
                                 Shuffle(bits == 1 ? samples : line, bands, plane, n, y, sx, es, false);
                             }
                         for (int b = 0; b < sb; b++)
-                        {
-                            Array a = Array.CreateInstance(s_elements[(int) type], sx * sy);
-                            Buffer.BlockCopy(bands[b], 0, a, 0, bands[b].Length);
-                            image.SetPixels(0, 0, z, t, b, a, sx, sy, 1, 1, 1);
-                        }
+                            Marshal.Copy(bands[b], 0, Plane(image, z, t, b, bands[b].Length), bands[b].Length);
                     }
             }
+            image.ContentsChanged();
             return true;
         }
 
@@ -101,6 +96,8 @@ namespace Altevan.ImageObjects
             int bits = s_bits[(int) type], es = Math.Max(bits / 8, 1);
             byte[] samples = new byte[sx * sb * es];
             byte[][] bands = new byte[sb][];
+            for (int b = 0; b < sb; b++)
+                bands[b] = new byte[sx * sy * es];
             using (Tiff tif = Tiff.Open(file.FileName, "w"))
             {
                 if (tif == null)
@@ -121,12 +118,8 @@ namespace Altevan.ImageObjects
                         if (t == 0 && z == 0)
                             tif.SetField(TiffTag.IMAGEDESCRIPTION, "slices=" + sz + "\nframes=" + st + "\n");
                         for (int b = 0; b < sb; b++)
-                        {
-                            Array a = Array.CreateInstance(s_elements[(int) type], sx * sy);
-                            image.GetPixels(0, 0, z, t, b, a, sx, sy, 1, 1, 1);
-                            bands[b] = new byte[sx * sy * es];
-                            Buffer.BlockCopy(a, 0, bands[b], 0, bands[b].Length);
-                        }
+                            Marshal.Copy(Plane(image, z, t, b, bands[b].Length), bands[b], 0, bands[b].Length);
+                        GC.KeepAlive(image);
                         byte[] line = new byte[tif.ScanlineSize()];
                         for (int y = 0; y < sy; y++)
                         {
@@ -193,6 +186,14 @@ namespace Altevan.ImageObjects
                 type++;
             return new int[] { tif.GetField(TiffTag.IMAGEWIDTH)[0].ToInt(), tif.GetField(TiffTag.IMAGELENGTH)[0].ToInt(),
                 tif.GetFieldDefaulted(TiffTag.SAMPLESPERPIXEL)[0].ToInt(), (type < s_bits.Length) ? type : 0 };
+        }
+
+        // The start of band b's plane (z, t), of the given bytes, in the image's native pixels (X
+        // fastest, then Y, Z, T and B)
+        private static unsafe IntPtr Plane(Image image, int z, int t, int b, int bytes)
+        {
+            DIOImage* data = Image.IImageObjectFromIUnknown((IUnknown*) image.COMObject());
+            return (IntPtr) (data->m_pixels + (((long) b * data->m_size[3] + t) * data->m_size[2] + z) * bytes);
         }
 
         // Copies the samples of row y between a scanline holding n interleaved samples per pixel
