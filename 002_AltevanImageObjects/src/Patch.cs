@@ -734,19 +734,20 @@ namespace Altevan.ImageObjects
 		/// <param name="pixelMin">Pixels must be above this value.</param>
 		/// <param name="pixelMax">Pixels must be at or below this value.</param>
 		/// <exception cref="System.ArgumentNullException">When image is null.</exception>
+		/// <exception cref="System.ObjectDisposedException">When image is already disposed.</exception>
 		public void Detect(Image image, float pixelMin, float pixelMax)
 		{
 			if (null == image)
 			{
 				throw new System.ArgumentNullException("image");
 			}
+			int sizeX = image[Axes.X];
+			int sizeY = image[Axes.Y];
 			m_transitions.Clear();
 			if (image.IsCreated == false)
 			{
 				return;
 			}
-			int sizeX = image[Axes.X];
-			int sizeY = image[Axes.Y];
 			for (int y = 0; y < sizeY; ++y)
 			{
 				int start = -1;
@@ -1301,10 +1302,6 @@ namespace Altevan.ImageObjects
 		/// </summary>
 		internal void Draw(Image image, float value)
 		{
-			if (null == image)
-			{
-				throw new System.ArgumentNullException("image");
-			}
 			if (image.IsCreated == false)
 			{
 				return;

@@ -56,6 +56,8 @@ namespace Tests
 			detected.Detect(image, 3.5f);
 			Assert.Equal("1:[3,4] 2:[2,4]", Rows(detected));
 			Assert.Throws<ArgumentNullException>(() => detected.Detect(null, 0));
+			image.Dispose();
+			Assert.Throws<ObjectDisposedException>(() => detected.Detect(image, 0));
 		}
 
 		[Fact]
