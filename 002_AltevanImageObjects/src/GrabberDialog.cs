@@ -529,9 +529,11 @@ namespace Altevan.ImageObjects
                     // Add this grabber's connection properties after source properties.
                     foreach (TabPage tabpage in grabber.PropertyTabs)
                     {
-                        // The control is created before the tab is added to the tab control.
-                        tabpage.CreateControl();
+                        // The tab is added before its control is created, so its window is a
+                        // child of the tab control (Mono leaves a page created without a parent
+                        // undrawn once the dialog shows).
                         m_grabberTabControl.TabPages.Add(tabpage);
+                        tabpage.CreateControl();
                     }
                 }
 

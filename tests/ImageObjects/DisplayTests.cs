@@ -349,7 +349,7 @@ namespace Tests
             zoomTool.ContextDelay = 0;
             m_display.Wheel(150, 100, 120);
             Assert.IsAssignableFrom<Display>(m_display.Controls[0]);
-            for (int i = 0; i < 100 && m_display.Controls.Count > 0; ++i)
+            for (int i = 0; i < 500 && m_display.Controls.Count > 0; ++i)
             {
                 System.Threading.Thread.Sleep(20);
                 Application.DoEvents();

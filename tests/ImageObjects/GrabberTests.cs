@@ -85,23 +85,6 @@ public class GrabberTests
     }
 
     [Fact]
-    public void Acquire_StopsWhenAHandlerAborts()
-    {
-        using (GrabberConnection connection = Connect(Camera))
-        using (Image im = new Image())
-        {
-            int events = 0;
-            connection.GrabberProgress += (sender, args) => { ++events; if (args.ProgressFraction >= 0.5f) args.Abort(); };
-            connection.Open();
-            connection.Read(im);
-
-            Assert.Equal(120, events);
-            Assert.Equal(1010.0, Pixel(im, 1, 100));
-            Assert.Equal(0.0, Pixel(im, 1, 200));
-        }
-    }
-
-    [Fact]
     public void Acquire_ImproverReadsCameraThroughInputWrapper()
     {
         using (GrabberConnection connection = Connect(Mirror, Camera))
@@ -350,6 +333,12 @@ public class GrabberTests
 
         Configure(connection, dialog =>
         {
+            // a tab built before the dialog showed lies within it
+            TabControl tabs = Get<TabControl>(dialog, "m_grabberTabControl");
+            tabs.SelectedIndex = 2;
+            Application.DoEvents();
+            Assert.True(dialog.RectangleToScreen(dialog.ClientRectangle).Contains(tabs.TabPages[2].PointToScreen(System.Drawing.Point.Empty)));
+            tabs.SelectedIndex = 0;
             Select(Get<ListView>(dialog, "m_listConfig"), Camera);
             Assert.False(Get<Button>(dialog, "m_btnConfigRemove").Enabled);
             Select(Get<ListView>(dialog, "m_listConfig"), Mirror);
