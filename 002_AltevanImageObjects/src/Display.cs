@@ -31,6 +31,9 @@ namespace Altevan.ImageObjects
             get { return m_image; }
             set
             {
+                // The image shown keeps its pixels and bitmap: its own change events refresh them.
+                if (value == m_image)
+                    return;
                 if (m_image != null)
                     m_image.OnImageChange -= HandleImageChange;
                 m_image = value;
@@ -142,6 +145,8 @@ namespace Altevan.ImageObjects
             }
             set
             {
+                if (value == m_rangeMinimum)
+                    return;
                 m_rangeMinimum = value;
                 DropBitmap();
             }
@@ -160,6 +165,8 @@ namespace Altevan.ImageObjects
             }
             set
             {
+                if (value == m_rangeMaximum)
+                    return;
                 m_rangeMaximum = value;
                 DropBitmap();
             }

@@ -23,13 +23,14 @@ namespace Altevan.ImageObjects
             return Array.Exists(m_extensions, e => string.Equals(e, extension, StringComparison.OrdinalIgnoreCase));
         }
 
-        // For example "TIFF image (*.tif;*.tiff)|*.tif;*.tiff"
+        // For example "TIFF image (*.tif;*.tiff)|*.tif;*.tiff|": each entry ends with "|", as
+        // FileTypes.Filter joins them with nothing between
         public string Filter
         {
             get
             {
                 string patterns = "*." + string.Join(";*.", m_extensions);
-                return m_description + " (" + patterns + ")|" + patterns;
+                return m_description + " (" + patterns + ")|" + patterns + "|";
             }
         }
 

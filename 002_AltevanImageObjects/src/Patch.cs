@@ -587,9 +587,14 @@ namespace Altevan.ImageObjects
                             PatchChordIterator candidate = new PatchChordIterator(this);
                             bool boundaryA2 = !xAxisDown; 
 						    // If a neighbouring chord on the other side also overlaps boundaryB,
-						    // the outline turns there instead of continuing along boundaryB.
+						    // the outline turns there instead of continuing along boundaryB: it goes
+						    // round the gap between them along boundaryB's row.
 						    if (candidate.FindToSideOf(boundaryA, boundaryA2) && candidate.OverlapsX(boundaryB))
 						    {
+							    foreach (int x in new int[] { boundaryA[xAxisDown].X, candidate[boundaryA2].X })
+							    {
+								    AddNode(points, new System.Drawing.Point(Math.Max(boundaryB.XStart, Math.Min(x, boundaryB.XEnd)), boundaryB[true].Y));
+							    }
 							    boundaryA.CopyPosition(candidate);
 							    break;
 						    }
@@ -600,8 +605,7 @@ namespace Altevan.ImageObjects
                                 // The walk has returned to its starting chord. The first point is
                                 // repeated so the polygon is closed, which is why the first and
                                 // last points are identical.
-                                System.Drawing.Point p0 = points[0];
-                                points.Add(p0);
+                                AddNode(points, points[0]);
 							    return(points.AsReadOnly());
 						    }
 						    if (!boundaryB.FindOverlapping(boundaryA, xAxisDown))
@@ -615,8 +619,7 @@ namespace Altevan.ImageObjects
                     AddNode(points, boundaryA, xAxisDown);
                     if (boundaryA.AtStart)
                     {
-                        System.Drawing.Point p0 = points[0];
-                        points.Add(p0);
+                        AddNode(points, points[0]);
                         return(points.AsReadOnly());
                     }
                 }
@@ -941,6 +944,15 @@ namespace Altevan.ImageObjects
             {
                 return result;
             }
+            // Each row is clipped to the side of both rays, which holds for wedges of at most pi; a
+            // wider wedge is the union of its two halves.
+            if (angleEnd - angleStart > Math.PI)
+            {
+                float angleMiddle = (angleStart + angleEnd) / 2;
+                result = AnnularSector(centreX, centreY, radiusInner, radiusOuter, angleStart, angleMiddle);
+                result.LogicalOR(AnnularSector(centreX, centreY, radiusInner, radiusOuter, angleMiddle, angleEnd));
+                return result;
+            }
             float x1a = (float) Math.Sin(angleStart);
             float y1a = (float) Math.Cos(angleStart);
             int isx = Math.Sign(x1a);
@@ -948,41 +960,41 @@ namespace Altevan.ImageObjects
             float x2a = (float) Math.Sin(angleEnd);
             float y2a = (float) Math.Cos(angleEnd);
 
-            iscy1 = Math.Sign(x2a);
+            iscy1 = Math.Sign(y2a);
             bottomOuter = centreY - radiusOuter;
             topOuter = centreY + radiusOuter;
 
             // The sector's y range is cut at the centre row only when the start angle has a
-            // positive x component (or points straight up) and the end angle has a non-negative x
+            // positive y component (or points along -x) and the end angle has a non-negative y
             // component. In that case rows below centreY are skipped.
-            if (iscy1 >= 0 && (isx > 0 || (isx == 0 && isy > 0)))
+            if (iscy1 >= 0 && (isy > 0 || (isy == 0 && isx < 0)))
             {
                 bottomOuter = centreY;
             }
 
-            // This is the mirrored case. When both angles lie on the negative-x side (or the start
-            // points straight down), rows above centreY are skipped.
-            if (iscy1 <= 0 && (isx < 0 || (isx == 0 && isy < 0)))
+            // This is the mirrored case. When both angles lie on the negative-y side (or the start
+            // points along +x), rows above centreY are skipped.
+            if (iscy1 <= 0 && (isy < 0 || (isy == 0 && isx > 0)))
             {
                 topOuter = centreY;
             }
 
             float mm1 = 0f, mm2 = 0f;
 
-            // An angle on the vertical axis has no usable slope. isx or iscy1 is set to 2, which
+            // An angle along the x axis has no usable slope. isy or iscy1 is set to 2, which
             // never equals a sign of dy, so that edge clip is skipped and mm1 or mm2 stays 0,
             // avoiding a division by zero.
-            if (x1a == 0f)
+            if (y1a == 0f)
             {
-                isx = 2;
+                isy = 2;
             }
             else
             {
-                // mm1 and mm2 hold x/y of the unit direction. dy / mm is then the x where the
+                // mm1 and mm2 hold x/y of the unit direction. dy * mm is then the x where the
                 // angle ray meets row dy.
                 mm1 = x1a / y1a;
             }
-            if (x2a == 0f)
+            if (y2a == 0f)
             {
                 iscy1 = 2;
             }
@@ -1008,10 +1020,10 @@ namespace Altevan.ImageObjects
                         top = temp + centreX;
                         // The start ray only clips rows on its own side of the centre row, or the
                         // centre row itself when it has a slope.
-                        if (isx == isdy || (isdy == 0 && mm1 != 0f))
+                        if (isy == isdy || (isdy == 0 && isy != 2))
                         {
-                            temp = dy / mm1 + centreX;
-                            if (isx > 0)
+                            temp = dy * mm1 + centreX;
+                            if (isy < 0)
                             {
                                 top = Math.Min(top, temp);
                             }
@@ -1020,10 +1032,10 @@ namespace Altevan.ImageObjects
                                 bottom = Math.Max(bottom, temp);
                             }
                         }
-                        if (iscy1 == isdy || (isdy == 0 && mm2 != 0f))
+                        if (iscy1 == isdy || (isdy == 0 && iscy1 != 2))
                         {
-                            temp = dy / mm2 + centreX;
-                            if (iscy1 < 0)
+                            temp = dy * mm2 + centreX;
+                            if (iscy1 > 0)
                             {
                                 top = Math.Min(top, temp);
                             }
@@ -1536,7 +1548,14 @@ namespace Altevan.ImageObjects
 		/// <param name="down">If <c>true</c>, Chord.Y is moved upward else Chord.X is moved along the scan line.</param>
         private static void AddNode(List<System.Drawing.Point> points, PatchChordIterator chord, [MarshalAs(UnmanagedType.U1)] bool down)
 		{
-            System.Drawing.Point ref1 = chord[down];
+            AddNode(points, chord[down]);
+		}
+
+		/// <summary>
+		/// Adds a point to the poly line in the same way, merging it into a straight stretch.
+		/// </summary>
+        private static void AddNode(List<System.Drawing.Point> points, System.Drawing.Point ref1)
+		{
             int term2;
 			int term1;
 
@@ -1549,11 +1568,11 @@ namespace Altevan.ImageObjects
                 term2 = ref2.Y - pc.Y;
                 int term3 = ref1.X - ref2.X;
                 // The new point is dropped into the last slot when it is collinear with the
-                // previous segment and continues in the same x direction. This keeps straight
-                // boundary stretches down to their two end points. For example, with (0,0),(2,0)
-                // already stored, adding (5,0) gives 0*2 == 3*0 and equal signs, so (2,0) is
-                // replaced by (5,0).
-                if ((ref1.Y - ref2.Y) * term1 == term3 * term2 && Math.Sign(term1) == Math.Sign(term3))
+                // previous segment and does not turn back along it (a repeat of the last point
+                // included). This keeps straight boundary stretches down to their two end points.
+                // For example, with (0,0),(2,0) already stored, adding (5,0) gives 0*2 == 3*0 and a
+                // step the same way (3*2 >= 0), so (2,0) is replaced by (5,0).
+                if ((ref1.Y - ref2.Y) * term1 == term3 * term2 && term3 * term1 + (ref1.Y - ref2.Y) * term2 >= 0)
                 {
                     points[points.Count - 1] = ref1;
                     return;

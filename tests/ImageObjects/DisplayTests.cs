@@ -369,8 +369,23 @@ namespace Tests
             m_display.DisplayOrigin = new Point(0, 0);
 
             m_display.Down(MouseButtons.Left, 100, 100);
-            Assert.IsAssignableFrom<Display>(m_display.Controls[0]);
+            Control overview = Assert.IsAssignableFrom<Display>(m_display.Controls[0]);
+            Func<Color> overviewCentre = () =>
+            {
+                using (Bitmap bitmap = new Bitmap(overview.Width, overview.Height))
+                {
+                    overview.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+                    return bitmap.GetPixel(bitmap.Width / 2, bitmap.Height / 2);
+                }
+            };
+            Color shown = overviewCentre();
+            // Each step hands the overview the image and range it shows: it keeps the pixels it
+            // read, so pixels set without a change event are not seen.
+            for (int y = 0; y < 50; ++y)
+                for (int x = 0; x < 100; ++x)
+                    m_image.set_Pixel(x, y, 208);
             m_display.Move(MouseButtons.Left, 60, 80);
+            Assert.Equal(shown, overviewCentre());
             Assert.Equal(10, m_display.DisplayOrigin.x, 3);
             Assert.Equal(5, m_display.DisplayOrigin.y, 3);
             Assert.Equal(1, changes);

@@ -108,7 +108,12 @@ public class FileTests : IDisposable
         var types = new FileTypes { tiff };
         Assert.Same(tiff, types["Tiff"]);
         Assert.Null(types["tif2"]);
-        Assert.Equal("TIFF image (*.tif;*.tiff)|*.tif;*.tiff|", types.Filter);
+        // A file dialog takes the list's filter, one description and pattern pair per entry.
+        using (var dialog = new System.Windows.Forms.SaveFileDialog())
+        {
+            dialog.Filter = types.Filter;
+            Assert.Equal("TIFF image (*.tif;*.tiff)|*.tif;*.tiff||", dialog.Filter);
+        }
         types.NeedToRead(new Image());
         Assert.Single(types);
         types.NeedToWrite("not an image");

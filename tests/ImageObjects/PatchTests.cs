@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using Altevan.ImageObjects;
 using Xunit;
@@ -26,7 +27,8 @@ namespace Tests
 			Assert.Equal(12u, Patch.Rectangle(new Image(4, 3, 1, 1, 1, PixelTypes.PixelFloat)).Area);
 			Assert.Equal("-1:[-1,2] 0:[-2,3] 1:[-1,2]", Rows(Patch.Circle(0, 0, 2)));
 			Assert.Equal("0:[0,4] 1:[0,4] 2:[0,3]", Rows(Patch.Sector(0, 0, 3, 0, (float)Math.PI / 2)));
-			Assert.Equal("10:[11,16] 11:[5,16] 12:[5,16] 13:[6,15] 14:[7,14]", Rows(Patch.AnnularSector(10, 10, 0.5f, 5, 0, 3)));
+			Assert.Equal("6:[11,14] 7:[10,15] 8:[10,16] 9:[10,16] 10:[11,16] 11:[10,16] 12:[10,16] 13:[10,15] 14:[10,14]",
+				Rows(Patch.AnnularSector(10, 10, 0.5f, 5, 0, 3)));
 
 			Patch chords = new Patch();
 			chords.AddChord(1, 4, 5);
@@ -72,9 +74,38 @@ namespace Tests
 			patch.AddChord(0, 0, 0);
 			patch.AddChord(0, 3, 4);
 			Assert.Equal("0:[0,1,2,11]", Rows(patch));
-			// Rows 9 and 11 get two chords that meet at the inner circle.
-			Assert.Equal("6:[7,14] 7:[6,15] 8:[5,16] 9:[5,14] 10:[5,10] 11:[5,16] 12:[5,16] 13:[6,15] 14:[7,14]",
+			// Rows 9 and 11 get two chords that meet at the inner circle; the wedge is wider than pi.
+			Assert.Equal("6:[7,14] 7:[6,15] 8:[5,16] 9:[5,16] 10:[5,10,11,16] 11:[5,16] 12:[5,16] 13:[6,15] 14:[7,14]",
 				Rows(Patch.AnnularSector(10, 10, 1.1f, 5, 0, 6)));
+		}
+
+		[Fact]
+		public void SectorsLieBetweenTheirAngles()
+		{
+			// Angles run clockwise from 12 o'clock: angle a points along (sin a, cos a).
+			Patch narrow = Patch.Sector(0, 0, 8, 0.2f, 0.6f);
+			Assert.True(narrow[new Point(2, 5)]);
+			Assert.False(narrow[new Point(5, 2)]);
+			// Three quarters of the disc: all but the quarter of negative x and y.
+			Patch wide = Patch.Sector(0, 0, 8, -(float)Math.PI / 2, (float)Math.PI);
+			Assert.True(wide[new Point(-5, 3)] && wide[new Point(5, 3)] && wide[new Point(3, -5)]);
+			Assert.False(wide[new Point(-3, -3)]);
+		}
+
+		[Fact]
+		public void BoundaryPolygonKeepsToThePatch()
+		{
+			// A U open at the top: the inner side runs down to the floor's top row and along it.
+			Patch u = Patch.Rectangle(0, 0, 3, 9);
+			u.LogicalOR(Patch.Rectangle(6, 0, 3, 9));
+			u.LogicalOR(Patch.Rectangle(0, 6, 9, 3));
+			Assert.Equal("0,0 0,8 8,8 8,0 6,0 6,6 2,6 2,0 0,0", Nodes(u));
+			Assert.Equal("5,5 5,8 5,5", Nodes(Patch.Rectangle(5, 5, 1, 4)));
+		}
+
+		private static string Nodes(Patch patch)
+		{
+			return string.Join(" ", patch.BoundaryPolygon.Select(p => p.X + "," + p.Y));
 		}
 
 		[Fact]
