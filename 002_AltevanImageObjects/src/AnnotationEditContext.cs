@@ -59,8 +59,7 @@ namespace Altevan.ImageObjects
             // The cursor is restored first so the display does not keep a cursor this context may
             // dispose.
             SetDisplayCursor(null);
-            if (m_textBox != null)
-                m_textBox.Dispose();
+            DestroyTextBox();
 
             // The completion handler runs on every teardown, both after editing finishes and on
             // dispose, with the annotation as sender.
@@ -97,9 +96,14 @@ namespace Altevan.ImageObjects
 
         public void DestroyTextBox()
         {
-            m_textBox.Parent = null;
             if (m_textBox != null)
+            {
+                m_textBox.Parent = null;
+                // The scaled font was made by CreateTextBox, so it goes with the text box.
+                Font font = m_textBox.Font;
                 m_textBox.Dispose();
+                font.Dispose();
+            }
             m_textBox = null;
         }
         #endregion

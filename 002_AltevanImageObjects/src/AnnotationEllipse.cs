@@ -15,9 +15,9 @@ namespace Altevan.ImageObjects
 
         public override void Draw(Graphics graphics)
         {
-            graphics.DrawEllipse(LinePen, Rectangle);
             if (FillBrush != null)
                 graphics.FillEllipse(FillBrush, Rectangle);
+            graphics.DrawEllipse(LinePen, Rectangle);
             if (Selected)
                 DrawHandles(graphics);
         }

@@ -33,8 +33,9 @@ namespace Altevan.ImageObjects
 
 		public virtual void Draw(Graphics graphics)
 		{
-			// A cloned copy is kept so the caller's transform can be put back after drawing.
-			Matrix devMatrix = graphics.Transform.Clone();
+			// The getter returns a copy, kept so the caller's transform can be put back after
+			// drawing.
+			Matrix devMatrix = graphics.Transform;
 			PointF[] deviceLocation = {m_imageLocation};
 			devMatrix.TransformPoints(deviceLocation);
 			// Rounding to whole device pixels keeps this draw position in line with the one
@@ -48,6 +49,7 @@ namespace Altevan.ImageObjects
 			m_annotation.Draw(graphics);
 
 			graphics.Transform = devMatrix;
+			devMatrix.Dispose();
 		}
 
 		public virtual event InvalidatedEventHandler Invalidated;

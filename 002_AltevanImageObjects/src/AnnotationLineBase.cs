@@ -67,7 +67,9 @@ namespace Altevan.ImageObjects
             set
             {
                 // Any pen, or null, is accepted as is; Dispose allows for null, but Color does
-                // not.
+                // not. The pen it replaces is this annotation's own, so it is released.
+                if (m_linePen != null && m_linePen != value)
+                    m_linePen.Dispose();
                 m_linePen = value;
                 OnInvalidated();
             }
@@ -83,8 +85,9 @@ namespace Altevan.ImageObjects
         /// <param name="newAnn">New ImageAnnotation to create</param>
         protected void CloneMembers(AnnotationLineBase newAnn)
         {
-            // Copies the reference, so the clone draws with the same Pen object as this one.
-            newAnn.m_linePen = m_linePen;
+            // The clone draws with a copy of this Pen, so disposing or recolouring one leaves the
+            // other alone.
+            newAnn.LinePen = (m_linePen == null) ? null : (Pen)m_linePen.Clone();
             base.CloneMembers(newAnn);
         }
 

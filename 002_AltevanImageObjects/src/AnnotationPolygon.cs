@@ -70,9 +70,9 @@ namespace Altevan.ImageObjects
             if (m_points.Count >= 2)
             {
                 PointF[] pointArray = m_points.ToArray();
-                graphics.DrawPolygon(LinePen, pointArray);
                 if(FillBrush != null)
                     graphics.FillPolygon(FillBrush, pointArray);
+                graphics.DrawPolygon(LinePen, pointArray);
                 if (Selected)
                     DrawHandles(graphics);
             }
@@ -272,7 +272,11 @@ namespace Altevan.ImageObjects
                 else
                     EditContextDragHandle = (short)(m_points.Count - 1);
             }
-            else EndEdit();
+            else
+            {
+                EditContextDisplay.DoubleClick -= HandleDoubleClick;
+                EndEdit();
+            }
         }
 
         protected void HandleDoubleClick(object sender, EventArgs args)

@@ -14,14 +14,13 @@ namespace Altevan.ImageObjects
         public AnnotationRectangle() { }
 
         /// <summary>
-        /// The outline is drawn before the fill, so a fill brush paints over the inner half of the
-        /// stroke.
+        /// The fill is drawn before the outline, so the whole stroke shows over it.
         /// </summary>
         public override void Draw(Graphics graphics)
         {
-            graphics.DrawRectangle(LinePen, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
             if (FillBrush != null)
                 graphics.FillRectangle(FillBrush, Rectangle);
+            graphics.DrawRectangle(LinePen, Rectangle.X, Rectangle.Y, Rectangle.Width, Rectangle.Height);
             if (Selected)
                 DrawHandles(graphics);
         }

@@ -194,11 +194,13 @@ namespace Altevan.ImageObjects
             }
             // When selected, a point that misses the shape can still hit a handle, so a
             // handle-sized box centred on the point is tested first; if even that misses, neither
-            // shape nor handle can be under the point.
-            float handleOffset = HandleSize * 0.5f;
+            // shape nor handle can be under the point. Handles are HandleSize device pixels, so
+            // the box is that size divided by the matrix scale, in image units.
+            float[] scale = matrix.Elements;
+            float handleWidth = HandleSize / scale[0], handleHeight = HandleSize / scale[3];
             RectangleF handleBox = new RectangleF(
-                point.X - handleOffset, point.Y - handleOffset,
-                HandleSize, HandleSize);
+                point.X - handleWidth * 0.5f, point.Y - handleHeight * 0.5f,
+                handleWidth, handleHeight);
             if (!HitByRectangle(handleBox, matrix))
             {
                 return false;

@@ -338,7 +338,7 @@ namespace Altevan.ImageObjects
 			}
 
 			// record the old position so we can track the motion
-			EditContextLastPoint = new System.Drawing.Point((int)args.ImageX, (int)args.ImageY);
+			EditContextLastPoint = args.ImageLocation;
 			return true;
 		}
 

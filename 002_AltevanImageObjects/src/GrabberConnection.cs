@@ -353,6 +353,8 @@ namespace Altevan.ImageObjects
             // is left where it was.
             if (reader.Name == "GrabberConnection")
             {
+                // a connection with no input is written as an empty element, with no end element
+                bool empty = reader.IsEmptyElement;
                 reader.Read();
                 // read my code
 
@@ -360,7 +362,8 @@ namespace Altevan.ImageObjects
 
                 // read end element
 
-                reader.ReadEndElement();
+                if (!empty)
+                    reader.ReadEndElement();
             }
         }
 
@@ -375,10 +378,10 @@ namespace Altevan.ImageObjects
             // close existing input if there is one
             IGrabber m = m_input;
 
-            // The old input is closed and dropped but not disposed or unhooked, so it can still
-            // raise progress through this object.
+            // The old input is unhooked, closed and dropped but not disposed.
             if (m != null)
             {
+                m.GrabberProgress -= new GrabberProgressEventHandler(this.InputGrabberProgress);
                 m.Close();
                 m_input = null;
             }
@@ -394,8 +397,10 @@ namespace Altevan.ImageObjects
                 // is not a start element.
                 while (reader.IsStartElement())
                 {
-                    // read the grabber class name - ignore namespace
+                    // read the grabber class name - ignore namespace; a grabber that wrote no
+                    // content has an empty element, with no end element to read
                     string type = reader.Name;
+                    bool empty = reader.IsEmptyElement;
 
                     // The element name must match a full type name in the executing assembly that
                     // has a parameterless constructor; otherwise GetType returns null and
@@ -415,7 +420,8 @@ namespace Altevan.ImageObjects
                     m = g;
 
                     // read end element
-                    reader.ReadEndElement();
+                    if (!empty)
+                        reader.ReadEndElement();
                 }
             }
         }

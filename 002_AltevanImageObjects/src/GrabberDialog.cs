@@ -73,7 +73,7 @@ namespace Altevan.ImageObjects
             }
             catch
             {
-                base.Dispose(true);
+                Dispose(true);
                 throw;
             }
         }

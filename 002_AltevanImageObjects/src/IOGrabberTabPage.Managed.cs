@@ -78,8 +78,9 @@ namespace Altevan.ImageObjects
 
         protected override void OnHandleCreated(EventArgs e)
         {
-            // The base handler is not called, so the page is activated as soon as its window
-            // exists.
+            // The page is activated as soon as its window exists, after the base handler has
+            // told HandleCreated's subscribers.
+            base.OnHandleCreated(e);
             this.Activate();
         }
 

@@ -596,6 +596,7 @@ namespace Altevan.ImageObjects
         m_display.Update();
 
         UpdateContextRectangle();
+        OnDisplayRegionChanged();
       }
     }
 
@@ -604,7 +605,7 @@ namespace Altevan.ImageObjects
       switch (m_state)
       {
       case States.Drag:
-        m_display.Capture = false;
+        m_contextDisplay.Capture = false;
         // Releasing the button restarts the countdown that hides the overview.
         StartTimer();
         break;
@@ -693,9 +694,9 @@ namespace Altevan.ImageObjects
       }
 
       // A minimum of zero or less makes fit-to-window the lower bound. The returned flag then
-      // comes from ZoomToFill alone.
+      // is false if either ZoomToFill or the maximum changed the value.
       if (m_ZoomMinimum <= 0.0f)
-        return ZoomToFill(newZoom);
+        return ZoomToFill(newZoom) && result;
 
       if (*newZoom < m_ZoomMinimum)
       {
@@ -741,6 +742,7 @@ namespace Altevan.ImageObjects
       pen.DashStyle = DashStyle.Dash;
       graph.DrawRectangle(pen, rect);
       graph.Flush();
+      pen.Dispose();
 
       if (graph != null) graph.Dispose();
     }
@@ -860,6 +862,7 @@ namespace Altevan.ImageObjects
     private static int contextBorderSize = 4;
     private Cursor m_restoreCursor;
     private System.Threading.Timer m_timer;
+    private readonly object m_timerLock = new object();
     private uint m_currentCursor;
     private float m_mouseDownImageX;
     private float m_mouseDownImageY;
@@ -906,21 +909,25 @@ namespace Altevan.ImageObjects
 
     private void StartTimer()
     {
-      // context display hides after m_ContextDelay seconds
-      if (m_timer == null)
+      // context display hides after m_ContextDelay seconds; m_timerLock keeps the timer thread
+      // from dropping the timer between the test and its use.
+      lock (m_timerLock)
       {
-        System.Threading.TimerCallback timerDelegate =
-          new System.Threading.TimerCallback(this.AsyncTimerSignalled);
-        // One-shot timer, because period -1 means it does not repeat. The delay is cut to whole
-        // seconds: 2.7 gives 2000 ms, and 0.5 gives 0, which fires at once.
-        m_timer = new System.Threading.Timer(timerDelegate, null,
-                           ((int)m_ContextDelay) * 1000, -1);
-      }
-      else
-      {
-        // Reschedules the existing timer, so repeated zooms push the hide back instead of stacking
-        // timers.
-        m_timer.Change(((int)m_ContextDelay) * 1000, -1);
+        if (m_timer == null)
+        {
+          System.Threading.TimerCallback timerDelegate =
+            new System.Threading.TimerCallback(this.AsyncTimerSignalled);
+          // One-shot timer, because period -1 means it does not repeat. The delay is cut to whole
+          // seconds: 2.7 gives 2000 ms, and 0.5 gives 0, which fires at once.
+          m_timer = new System.Threading.Timer(timerDelegate, null,
+                             ((int)m_ContextDelay) * 1000, -1);
+        }
+        else
+        {
+          // Reschedules the existing timer, so repeated zooms push the hide back instead of stacking
+          // timers.
+          m_timer.Change(((int)m_ContextDelay) * 1000, -1);
+        }
       }
     }
 
@@ -934,9 +941,12 @@ namespace Altevan.ImageObjects
 
     private void KillTimer()
     {
-      if (m_timer != null)
-        m_timer.Dispose();
-      m_timer = null;
+      lock (m_timerLock)
+      {
+        if (m_timer != null)
+          m_timer.Dispose();
+        m_timer = null;
+      }
     }
 
     private delegate void TimerSignalledDelegate();
@@ -953,13 +963,16 @@ namespace Altevan.ImageObjects
     /// </summary>
     private void AsyncTimerSignalled(System.Object sender)       // timer thread
     {
-      if (m_timer != null)
-        m_timer.Dispose();
-      m_timer = null;
+      lock (m_timerLock)
+      {
+        if (m_timer != null)
+          m_timer.Dispose();
+        m_timer = null;
+      }
 
       Display display = m_display;
       if (display != null && display.IsHandleCreated)
-        m_display.BeginInvoke(new TimerSignalledDelegate(TimerSignalled));
+        display.BeginInvoke(new TimerSignalledDelegate(TimerSignalled));
     }
 
     private void CreateContextDisplay()
@@ -996,9 +1009,7 @@ namespace Altevan.ImageObjects
     private void HideContextDisplay()
     {
       // Disposing the timer first stops a pending callback from hiding the overview a second time.
-      if (m_timer != null)
-        m_timer.Dispose();
-      m_timer = null;
+      KillTimer();
 
       // Only automatic mode removes the overview; in other modes it stays.
       if (m_ContextMode == ContextModes.Automatic)
@@ -1138,6 +1149,8 @@ namespace Altevan.ImageObjects
         {
           if (m_timer != null) m_timer.Dispose();
           if (m_contextRectangle != null) m_contextRectangle.Dispose();
+          // The display outlives the tool, so its handlers for the tool are removed.
+          ReleaseDisplay();
         }
         finally
         {

@@ -195,6 +195,10 @@ namespace Tests
                 Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(10, 10).ToArgb());
             }
 
+            // a clone draws with a pen of its own
+            AnnotationRectangle copy = (AnnotationRectangle)rectangle.Clone();
+            copy.Color = Color.Blue;
+            copy.Dispose();
             rectangle.Selected = true;
             using (Bitmap bitmap = m_display.Snapshot())
             {
@@ -252,6 +256,11 @@ namespace Tests
             BeginEdit(rectangle, 16, 12, false);
             Drag(36, 22);
             Assert.Equal(new RectangleF(15, 7, 5, 8), rectangle.Rectangle);
+
+            // shown at half size, the SE handle is hit beside the shape
+            rectangle.Selected = true;
+            using (Matrix half = new Matrix(0.5f, 0, 0, 0.5f, 0, 0))
+                Assert.True(rectangle.HitByPoint(new PointF(24, 19), half));
         }
 
         [Fact]
@@ -356,6 +365,10 @@ namespace Tests
             }
             Assert.Equal(0, m_display.Controls.Count);
             zoomTool.Dispose();
+            // a disposed tool no longer zooms the display
+            float zoom = m_display.Zoom;
+            m_display.Wheel(150, 100, 120);
+            Assert.Equal(zoom, m_display.Zoom);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Serialization;
 using Altevan.ImageObjects;
 using Xunit;
@@ -181,6 +182,14 @@ public class GrabberTests
             Assert.False(((IGrabberShutterControl)connection.FindType(typeof(IGrabberShutterControl))).EnableShutter);
             Assert.Equal(-30.0, ((IGrabberSensorTemperature)connection.FindType(typeof(IGrabberSensorTemperature))).TargetTemperature);
         }
+
+        // a connection with no input is an empty element, alone or as a grabber of a chain
+        StringWriter empty = new StringWriter();
+        serializer.Serialize(empty, new GrabberConnection());
+        Assert.Null(((GrabberConnection)serializer.Deserialize(new StringReader(empty.ToString()))).Input);
+        GrabberConnection chain = new GrabberConnection();
+        chain.ReadXmlContent(XmlReader.Create(new StringReader("<Altevan.ImageObjects.GrabberConnection />"), new XmlReaderSettings { ConformanceLevel = ConformanceLevel.Fragment }));
+        Assert.IsType<GrabberConnection>(chain.Input);
     }
 
     [Fact]

@@ -150,7 +150,21 @@ public class LogShifterDialogTests : IDisposable
             Assert.Equal("Collect Log Files", dialog.Text);
             Assert.Equal(m_Definition.GetInstructions(LogDetails.Compact), Get<Label>(dialog, "m_Instructions").Text);
             Assert.Equal(new[] { "x Logs: ProReveal.log" }, Listed(dialog));
+            // a listed file that goes away still shows its row
+            File.Delete(Path.Combine(Data, "Logs/ProReveal.log"));
+            Assert.Equal(new[] { "x Logs: ProReveal.log" }, Listed(dialog));
         });
+    }
+
+    [Fact]
+    public void FileComparer_SortsBySizePastTwoGigabytes()
+    {
+        string large = Path.Combine(m_Temp, "large.log"), small = Path.Combine(m_Temp, "small.log");
+        using (FileStream stream = File.Create(large)) stream.SetLength(3L << 30);
+        File.WriteAllText(small, "small");
+        string[] files = { large, small };
+        Array.Sort(files, new FileComparer(LogLocation.Order.FileSizeAscending));
+        Assert.Equal(new[] { small, large }, files);
     }
 
     [Fact]

@@ -48,7 +48,7 @@ namespace LogShifter
                     result = DateTime.Compare(yinfo.LastAccessTime, xinfo.LastAccessTime);
                     break;
                 case 7: // FileSizeAscending
-                    result = Convert.ToInt32(xinfo.Length - yinfo.Length);
+                    result = xinfo.Length.CompareTo(yinfo.Length);
                     break;
                 // NameAscending (0) and any unlisted value sort by file name, ignoring case.
                 default:

@@ -26,7 +26,7 @@ namespace LogShifter
         }
         /// <summary>
         /// Sizes from 102400 to 1024000 bytes show in kbyte, larger ones in Mbyte, e.g. 2097152
-        /// bytes shows "2.0Mbyte". Smaller files show no size.
+        /// bytes shows "2.0Mbyte". Smaller files, and files no longer there, show no size.
         /// </summary>
         public override string ToString()
         {
@@ -37,11 +37,11 @@ namespace LogShifter
             }
             s += Path.GetFileName(Filename);
             FileInfo fi = new System.IO.FileInfo(Filename);
-            if (fi != null && fi.Length > 1024000 )
+            if (fi.Exists && fi.Length > 1024000 )
             {
                 s += " (" + Math.Round(fi.Length / (1024.0 * 1024.0), 1).ToString("#0.0") + "Mbyte)";
             }
-            else if (fi != null && fi.Length >= 1024 * 100 )
+            else if (fi.Exists && fi.Length >= 1024 * 100 )
             {
                 s += " (" + Math.Round(fi.Length / 1024.0, 0).ToString("#0") + "kbyte)";
             }

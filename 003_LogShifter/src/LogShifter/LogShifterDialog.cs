@@ -177,6 +177,7 @@ namespace LogShifter
                     RotateProgress(false);
                     this.Enabled = true;
                 }
+                dialog.Dispose();
             }
         }
         private void SaveToZipProgress(object sender, EventArgs e)
