@@ -1149,7 +1149,9 @@ namespace Altevan.ImageObjects
         {
           if (m_timer != null) m_timer.Dispose();
           if (m_contextRectangle != null) m_contextRectangle.Dispose();
-          // The display outlives the tool, so its handlers for the tool are removed.
+          // The display outlives the tool, so the overview is taken off it and its handlers for
+          // the tool are removed.
+          HideContextDisplay();
           ReleaseDisplay();
         }
         finally

@@ -404,6 +404,7 @@ namespace Tests
             Assert.Equal(1, changes);
             m_display.Up(MouseButtons.Left, 60, 80);
             zoomTool.Dispose();
+            Assert.Empty(m_display.Controls);
         }
 
         [Fact]
