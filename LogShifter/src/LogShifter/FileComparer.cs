@@ -10,47 +10,45 @@ namespace LogShifter
     /// </summary>
     public class FileComparer : System.Collections.IComparer
     {
-        private int _CompareBy = (int)LogLocation.Order.NameAscending;
+        private LogLocation.Order _CompareBy = LogLocation.Order.NameAscending;
         public FileComparer()
         {
         }
         public FileComparer(LogLocation.Order compareBy)
         {
-            _CompareBy = (int)compareBy;
+            _CompareBy = compareBy;
         }
         int System.Collections.IComparer.Compare(object x, object y)
         {
             int result = 0;
             FileInfo xinfo = new FileInfo(x.ToString());
             FileInfo yinfo = new FileInfo(y.ToString());
-            // Case numbers match the Order enum values, so reordering or inserting members in
-            // Order changes which sort is used.
             switch( _CompareBy )
             {
-                case 1: // LastWriteTimeAscending
+                case LogLocation.Order.LastWriteTimeAscending:
                     result = DateTime.Compare(xinfo.LastWriteTime, yinfo.LastWriteTime);
                     break;
-                case 2: // LastWriteTimeDescending
+                case LogLocation.Order.LastWriteTimeDescending:
                     // Descending orders swap the arguments, so the newest file comes first and the
                     // list and tick limits keep the most recent.
                     result = DateTime.Compare(yinfo.LastWriteTime, xinfo.LastWriteTime);
                     break;
-                case 3: // CreationTimeAscending
+                case LogLocation.Order.CreationTimeAscending:
                     result = DateTime.Compare(xinfo.CreationTime, yinfo.CreationTime);
                     break;
-                case 4: // CreationTimeDescending
+                case LogLocation.Order.CreationTimeDescending:
                     result = DateTime.Compare(yinfo.CreationTime, xinfo.CreationTime);
                     break;
-                case 5: // LastAccessTimeAscending
+                case LogLocation.Order.LastAccessTimeAscending:
                     result = DateTime.Compare(xinfo.LastAccessTime, yinfo.LastAccessTime);
                     break;
-                case 6: // LastAccessTimeDescending
+                case LogLocation.Order.LastAccessTimeDescending:
                     result = DateTime.Compare(yinfo.LastAccessTime, xinfo.LastAccessTime);
                     break;
-                case 7: // FileSizeAscending
+                case LogLocation.Order.FileSizeAscending:
                     result = xinfo.Length.CompareTo(yinfo.Length);
                     break;
-                // NameAscending (0) and any unlisted value sort by file name, ignoring case.
+                // NameAscending and any unlisted value sort by file name, ignoring case.
                 default:
                     result = (new System.Collections.CaseInsensitiveComparer()).Compare(xinfo.Name, yinfo.Name);
                     break;

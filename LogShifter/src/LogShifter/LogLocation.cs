@@ -6,9 +6,6 @@ namespace LogShifter
     /// </summary>
     public class LogLocation
     {
-        /// <summary>
-        /// FileComparer matches these by number, so keep the order.
-        /// </summary>
         public enum Order
         {
             NameAscending, 
