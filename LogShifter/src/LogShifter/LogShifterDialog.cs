@@ -163,7 +163,7 @@ namespace LogShifter
                     {
                         // One is added for the summary file, which is always written since the
                         // summary is never empty.
-                        m_Instructions.Text = (m_ContentsList.CheckedItems.Count + 1).ToString().ToString() + " items have been saved to file\r\n" + dialog.FileName;
+                        m_Instructions.Text = (m_ContentsList.CheckedItems.Count + 1).ToString() + " items have been saved to file\r\n" + dialog.FileName;
                         if (m_Definition.EmailAddress.Length > 0)
                         {
                             m_Instructions.Text += "\r\n\r\nPlease email that file to " + m_Definition.EmailAddress;
