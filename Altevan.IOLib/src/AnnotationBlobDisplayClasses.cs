@@ -12,24 +12,24 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("96F5EAC1-BEC4-11CF-AB39-0020AF71E433"),ClassInterface(ClassInterfaceType.None)]
 	public class IOAnnotationClass : IIOAnnotation, IOAnnotation
 	{
-		[DispId(2), TypeLibFunc((short)1)]
+		[DispId(2), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void Draw(
 			[In, ComAliasName("stdole.OLE_HANDLE")] int dc, 
 			[In] int displayHasFocus, 
 			[In] tagSIZE handleSize);
 
-		[DispId(3), TypeLibFunc((short)1)]
+		[DispId(3), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void AddCharacter(
 			uint Char, 
 			int special);
 
-		[DispId(10), TypeLibFunc((short)1)]
+		[DispId(10), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void Redraw();
 
-		[DispId(11), TypeLibFunc((short)1)]
+		[DispId(11), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void Clone(
 			[MarshalAs(UnmanagedType.Interface)] ref IOAnnotation ppClone);
@@ -38,50 +38,50 @@ namespace Altevan.IOLib
 		/// pTerminated reports through an out int whether this point ended the shape, so callers
 		/// must read it after every call.
 		/// </summary>
-		[DispId(12), TypeLibFunc((short)1)]
+		[DispId(12), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void AddPoint(
 			[In] tagPOINT point, 
 			out int pTerminated);
 
-		[DispId(14), TypeLibFunc((short)1)]
+		[DispId(14), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void MoveHandleTo(
 			[In] ref short grabHandle, [In] tagPOINT To, [In] int pPreserveCentre);
 
-		[DispId(15), TypeLibFunc((short)1)]
+		[DispId(15), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void MoveTextInsertionPoint(
 			[In] uint Char);
 
-		[DispId(17), TypeLibFunc((short)1)]
+		[DispId(17), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] 
 		public virtual extern void Terminate();
 
-		[SpecialName, DispId(18), TypeLibFunc((short)1)]
+		[SpecialName, DispId(18), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		[return: ComAliasName("stdole.OLE_HANDLE")]
 		public virtual extern int get_HandleCursor(
 			[In] int index);
 
 
-		[DispId(19), TypeLibFunc((short)1)]
+		[DispId(19), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void MoveBy(
 			[In] tagPOINT delta);
 
-		[SpecialName, DispId(20), TypeLibFunc((short)1)]
+		[SpecialName, DispId(20), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern int get_GrabHandleContainingPoint(
 			[In] tagPOINT p, 
 			[In] tagSIZE handleSize);
 
-		[DispId(21), TypeLibFunc((short)1), SpecialName]    
+		[DispId(21), TypeLibFunc(1), SpecialName]    
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern int get_IntersectsRectangle(
 			[In] ref tagRECT rectangle);
 
-		[DispId(22), TypeLibFunc((short)1)]
+		[DispId(22), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void InvalidateRegion(
 			[In, ComAliasName("stdole.OLE_HANDLE")] int dc, 
@@ -92,7 +92,7 @@ namespace Altevan.IOLib
 		/// TypeLibFunc 2 marks this hidden in the type library, unlike the restricted (1) members
 		/// around it.
 		/// </summary>
-		[DispId(23), TypeLibFunc((short)2)]
+		[DispId(23), TypeLibFunc(2)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern int ShowCaret(
 			[In, ComAliasName("stdole.OLE_HANDLE")] int hWnd, 
@@ -121,7 +121,7 @@ namespace Altevan.IOLib
 		public virtual extern bool get_ContainsPoint(
 			[In, MarshalAs(UnmanagedType.IDispatch)] object point);
 
-		[DispId(24), TypeLibFunc((short)1)]
+		[DispId(24), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]   
 		public virtual extern void DragBegin(
 			[In] tagPOINT To, [In] int pPreserveCentre);
@@ -130,7 +130,7 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("5E6006C1-C04D-11CF-AB39-0020AF71E433"),ClassInterface(ClassInterfaceType.None)]
 	public class IOAnnotationToolClass : IIOAnnotationTool, IOAnnotationTool
 	{
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void OnChar(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -138,14 +138,14 @@ namespace Altevan.IOLib
 			short Flags, 
 			int special);
 
-		[DispId(2), TypeLibFunc((short)1)]
+		[DispId(2), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void OnControlChar(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
 			short Char, 
 			short Flags);
 
-		[DispId(3), TypeLibFunc((short)1)]
+		[DispId(3), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void OnLButtonDown(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -155,7 +155,7 @@ namespace Altevan.IOLib
 			int handleX, 
 			int handleY);
 
-		[DispId(4), TypeLibFunc((short)1)]
+		[DispId(4), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void OnLButtonUp(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -165,7 +165,7 @@ namespace Altevan.IOLib
 			int handleX, 
 			int handleY);
 
-		[DispId(5), TypeLibFunc((short)1)]
+		[DispId(5), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] 
 		public virtual extern void OnLButtonDblClk(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -175,7 +175,7 @@ namespace Altevan.IOLib
 			int handleX, 
 			int handleY);
 
-		[DispId(6), TypeLibFunc((short)1)]
+		[DispId(6), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void OnMouseMove(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -185,7 +185,7 @@ namespace Altevan.IOLib
 			int handleX, 
 			int handleY);
 
-		[DispId(7), TypeLibFunc((short)1)]
+		[DispId(7), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]   
 		public virtual extern int Caret(
 			[In, MarshalAs(UnmanagedType.Interface)] IODisplay pDisplay, 
@@ -199,7 +199,7 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("96F5EAC9-BEC4-11CF-AB39-0020AF71E433"),ClassInterface(ClassInterfaceType.None)]
 	public class IOAnnotationsClass : IIOAnnotations, IOAnnotations, IEnumerable
 	{
-		[DispId(2), TypeLibFunc((short)1)]
+		[DispId(2), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]  
 		public virtual extern void Draw(
 			[In, ComAliasName("stdole.OLE_HANDLE")] int dc, 
@@ -282,7 +282,7 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("325A17C5-60A1-11CF-882D-444553540000"),ClassInterface(ClassInterfaceType.None)]
 	public class IOBlobClass : IIOBlob, IOBlob
 	{
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void GetCPPObject(out int ppObject);
 
@@ -295,7 +295,7 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("325A17C7-60A1-11CF-882D-444553540000"),ClassInterface(ClassInterfaceType.None)]
 	public class IOBlobsClass : IIOBlobs, IOBlobs, IEnumerable
 	{
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void GetCPPObject(out int ppObject);
 
@@ -332,7 +332,7 @@ namespace Altevan.IOLib
 	[TypeLibType(2),ComImport,Guid("4EA90F61-EBA4-11CF-9EC8-444553540000"),ClassInterface(ClassInterfaceType.None)]
 	public class IOColorStatisticsClass : IIOColorStatistics, IOColorStatistics
 	{
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void GetCPPObject(out int ppObject);
 
@@ -424,25 +424,25 @@ namespace Altevan.IOLib
 		public virtual extern event _IODisplayEvents_AcquisitionProgressEventHandler AcquisitionProgress;
 		public virtual extern event _IODisplayEvents_BeingDestroyedEventHandler BeingDestroyed;
 
-		[DispId(2), TypeLibFunc((short)1)]
+		[DispId(2), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void DrawFocusRectangle(
 			[In] ref tagRECT rectangle);
 
-		[DispId(3), TypeLibFunc((short)1)]
+		[DispId(3), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		public virtual extern void SetCapture();
 
-		[DispId(4), TypeLibFunc((short)1)]
+		[DispId(4), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] 
 		public virtual extern void Caret();
 
-		[DispId(5), TypeLibFunc((short)1)]
+		[DispId(5), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]   
 		public virtual extern void Notify(
 			[In] AnnotationToolActionConstants @event, [In] int index);
 
-		[DispId(6), TypeLibFunc((short)1)]
+		[DispId(6), TypeLibFunc(1)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]    
 		public virtual extern void SetDefaultCursor();
 

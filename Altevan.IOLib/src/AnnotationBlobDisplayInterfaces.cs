@@ -25,14 +25,14 @@ namespace Altevan.IOLib
     /// TypeLibType 0x1040 marks the interface as dispatchable and OLE Automation compatible, so
     /// calls can go through IDispatch using the DispIds below.
     /// </summary>
-    [ComImport, Guid("2CAE70E8-CE5B-4C9A-ACDC-898858F490DF"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("2CAE70E8-CE5B-4C9A-ACDC-898858F490DF"), TypeLibType(0x1040)]
     public interface IIO3DDisplayDraw
     {
         [DispId(1)]
         void Draw([In, MarshalAs(UnmanagedType.Struct)] object heightArray, [In] ref tagRECT visible);
     }
 
-    [ComImport, Guid("96F5EACA-BEC4-11CF-AB39-0020AF71E433"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("96F5EACA-BEC4-11CF-AB39-0020AF71E433"), TypeLibType(0x1040)]
     public interface IIOAnnotation
     {
         /// <summary>
@@ -105,7 +105,7 @@ namespace Altevan.IOLib
         void Notify([In, MarshalAs(UnmanagedType.Interface)] IOAnnotation pAnnotation, [In] int extras);
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("5E6006C0-C04D-11CF-AB39-0020AF71E433")]
+    [ComImport, TypeLibType(0x1040), Guid("5E6006C0-C04D-11CF-AB39-0020AF71E433")]
     public interface IIOAnnotationTool
     {
         [TypeLibFunc(1), DispId(1)]
@@ -132,7 +132,7 @@ namespace Altevan.IOLib
     /// <summary>
     /// Collection of annotations, enumerable from managed code through GetEnumerator below.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1040), Guid("96F5EAC8-BEC4-11CF-AB39-0020AF71E433")]
+    [ComImport, TypeLibType(0x1040), Guid("96F5EAC8-BEC4-11CF-AB39-0020AF71E433")]
     public interface IIOAnnotations : IEnumerable
     {
         [DispId(2), TypeLibFunc(1)]
@@ -183,7 +183,7 @@ namespace Altevan.IOLib
         void Notify([In, MarshalAs(UnmanagedType.Interface)] IOAnnotations pAnnotations, [In, MarshalAs(UnmanagedType.Interface)] IOAnnotation pAnnotation);
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("325A17C4-60A1-11CF-882D-444553540000")]
+    [ComImport, TypeLibType(0x1040), Guid("325A17C4-60A1-11CF-882D-444553540000")]
     public interface IIOBlob
     {
         [TypeLibFunc(1), DispId(1)]
@@ -197,7 +197,7 @@ namespace Altevan.IOLib
     {
     }
 
-    [ComImport, TypeLibType((short) 0x1040), Guid("325A17C6-60A1-11CF-882D-444553540000")]
+    [ComImport, TypeLibType(0x1040), Guid("325A17C6-60A1-11CF-882D-444553540000")]
     public interface IIOBlobs : IEnumerable
     {
         [DispId(1), TypeLibFunc(1)]
@@ -221,7 +221,7 @@ namespace Altevan.IOLib
     {
     }
 
-    [ComImport, Guid("4EA90F60-EBA4-11CF-9EC8-444553540000"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("4EA90F60-EBA4-11CF-9EC8-444553540000"), TypeLibType(0x1040)]
     public interface IIOColorStatistics
     {
         [TypeLibFunc(1), DispId(1)]
@@ -269,7 +269,7 @@ namespace Altevan.IOLib
     {
     }
 
-    [Guid("C0BFB754-5FDB-11CF-882D-444553540000"), TypeLibType((short) 0x1040), ComImport]
+    [Guid("C0BFB754-5FDB-11CF-882D-444553540000"), TypeLibType(0x1040), ComImport]
     public interface IIODisplay
     {
         [DispId(2), TypeLibFunc(1)]

@@ -6,14 +6,14 @@ namespace Altevan.IOLib
 	/// <summary>
 	/// MSCorLib Wrapper class for interface IIOFile
 	/// </summary>
-	[TypeLibType((short)2)]
+	[TypeLibType(2)]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("55BB4041-A8D1-11CF-9EC7-444553540000")]
     public class IOFileClass : IIOFile, IOFile
 	{
 		// Methods
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
         public extern virtual void GetCPPObject(out int ppObject);
 
 
@@ -41,14 +41,14 @@ namespace Altevan.IOLib
 	/// <summary>
 	/// MSCorLib Wrapper class for interface IIOFileType
 	/// </summary>
-	[TypeLibType((short)2)]
+	[TypeLibType(2)]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("59B23FE3-A814-11CF-9EC7-444553540000")]
     public class IOFileTypeClass : IIOFileType, IOFileType
 	{
 		// Methods
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
         public extern virtual void GetCPPObject(out int ppObject);
         [SpecialName]
         [DispId(1006)]
@@ -71,14 +71,14 @@ namespace Altevan.IOLib
 	/// <summary>
 	/// MSCorLib Wrapper class for interface IIOFileTypes
 	/// </summary>
-	[TypeLibType((short)2)]
+	[TypeLibType(2)]
     [ComImport()]
     [Guid("59B23FE1-A814-11CF-9EC7-444553540000")]
     [ClassInterface(ClassInterfaceType.None)]
     public class IOFileTypesClass : IIOFileTypes, IOFileTypes, System.Collections.IEnumerable
 	{
 		// Methods
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
         public extern virtual void GetCPPObject(out int ppObject);
         /// <summary>
         /// DispId -4 is the COM enumerator slot; the custom marshaler turns the native enumerator
@@ -124,14 +124,14 @@ namespace Altevan.IOLib
 	/// <summary>
 	/// MSCorLib Wrapper class for interface IIOHistogram
 	/// </summary>
-	[TypeLibType((short)2)]
+	[TypeLibType(2)]
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("C9D1B281-D58A-11CF-9EC8-444553540000")]
     public class IOHistogramClass : IIOHistogram, IOHistogram
 	{
 		// Methods
-		[DispId(1), TypeLibFunc((short)1)]
+		[DispId(1), TypeLibFunc(1)]
         public extern virtual void GetCPPObject(out int ppObject);
         [DispId(1008)]
         public extern virtual bool SetCounts([In, MarshalAs(UnmanagedType.IDispatch)] object Image);

@@ -10,14 +10,14 @@ namespace Altevan.IOLib
     /// vtable or through IDispatch by DispId. Both paths depend on member order and ids matching
     /// the type library.
     /// </summary>
-    [ComImport, TypeLibType((short)4160), Guid("55BB4040-A8D1-11CF-9EC7-444553540000")]
+    [ComImport, TypeLibType(4160), Guid("55BB4040-A8D1-11CF-9EC7-444553540000")]
     public interface IIOFile
     {
         /// <summary>
         /// The out int is 32 bits wide, so a native pointer handed back through it can only fit
         /// whole in a 32-bit process.
         /// </summary>
-        [DispId(1), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         void GetCPPObject(out int ppObject);
         [DispId(0x3ee), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         short get_PixelType([In] int band);
@@ -38,10 +38,10 @@ namespace Altevan.IOLib
     {
     }
 
-    [ComImport, Guid("59B23FE2-A814-11CF-9EC7-444553540000"), TypeLibType((short)4160)]
+    [ComImport, Guid("59B23FE2-A814-11CF-9EC7-444553540000"), TypeLibType(4160)]
     public interface IIOFileType
     {
-        [DispId(1), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         void GetCPPObject(out int ppObject);
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x3ee)]
         bool get_CanWrite([In, MarshalAs(UnmanagedType.BStr)] string type);
@@ -61,10 +61,10 @@ namespace Altevan.IOLib
     {
     }
 
-    [ComImport, TypeLibType((short)4160), Guid("59B23FE0-A814-11CF-9EC7-444553540000")]
+    [ComImport, TypeLibType(4160), Guid("59B23FE0-A814-11CF-9EC7-444553540000")]
     public interface IIOFileTypes : IEnumerable
     {
-        [DispId(1), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         void GetCPPObject(out int ppObject);
         [DispId(0x3eb), MethodImpl(MethodImplOptions.InternalCall)]
         void NeedToRead([In, MarshalAs(UnmanagedType.BStr)] string type);
@@ -103,10 +103,10 @@ namespace Altevan.IOLib
     {
     }
 
-    [ComImport, Guid("C9D1B280-D58A-11CF-9EC8-444553540000"), TypeLibType((short)4160)]
+    [ComImport, Guid("C9D1B280-D58A-11CF-9EC8-444553540000"), TypeLibType(4160)]
     public interface IIOHistogram
     {
-        [DispId(1), TypeLibFunc((short)1), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(1), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         void GetCPPObject(out int ppObject);
         [SpecialName, DispId(0), MethodImpl(MethodImplOptions.InternalCall)]
         int get__Count([In] int index);
