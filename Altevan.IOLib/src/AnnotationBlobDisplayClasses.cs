@@ -89,7 +89,7 @@ namespace Altevan.IOLib
 			[In] tagSIZE handleSize);
 
 		/// <summary>
-		/// TypeLibFunc 2 marks this hidden in the type library, unlike the restricted (1) members
+		/// TypeLibFunc 2 is FSource, not the FRestricted (1) of the members
 		/// around it.
 		/// </summary>
 		[DispId(23), TypeLibFunc(2)]

@@ -22,7 +22,7 @@ namespace Altevan.IOLib
     }
 
     /// <summary>
-    /// TypeLibType 0x1040 marks the interface as dispatchable and OLE Automation compatible, so
+    /// TypeLibType 0x1040 marks the interface as dual and dispatchable, so
     /// calls can go through IDispatch using the DispIds below.
     /// </summary>
     [ComImport, Guid("2CAE70E8-CE5B-4C9A-ACDC-898858F490DF"), TypeLibType(0x1040)]

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace Altevan.IOLib
 {
 	/// <summary>
-	/// MSCorLib Wrapper class for interface IIOFile
+	/// Coclass for interface IIOFile
 	/// </summary>
 	[TypeLibType(2)]
     [ComImport()]
@@ -39,7 +39,7 @@ namespace Altevan.IOLib
 	}
 
 	/// <summary>
-	/// MSCorLib Wrapper class for interface IIOFileType
+	/// Coclass for interface IIOFileType
 	/// </summary>
 	[TypeLibType(2)]
     [ComImport()]
@@ -69,7 +69,7 @@ namespace Altevan.IOLib
 	}
 
 	/// <summary>
-	/// MSCorLib Wrapper class for interface IIOFileTypes
+	/// Coclass for interface IIOFileTypes
 	/// </summary>
 	[TypeLibType(2)]
     [ComImport()]
@@ -122,7 +122,7 @@ namespace Altevan.IOLib
 	}
 
 	/// <summary>
-	/// MSCorLib Wrapper class for interface IIOHistogram
+	/// Coclass for interface IIOHistogram
 	/// </summary>
 	[TypeLibType(2)]
     [ComImport()]

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace Altevan.IOLib
 {
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("7FEE82C2-DA75-11CF-9EC8-444553540000")]
@@ -57,7 +56,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("858B0160-ED5F-11D0-8808-0040950397EE")]
@@ -117,7 +115,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("4CEC008C-D9A5-11CF-AB39-0020AF71E433")]
@@ -151,7 +148,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("4CEC0088-D9A5-11CF-AB39-0020AF71E433")]
@@ -238,7 +234,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("B7275760-F05C-11CF-9EC8-444553540000")]
@@ -264,7 +259,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible)]
 	[Guid("858B0162-ED5F-11D0-8808-0040950397EE")]
@@ -317,7 +311,6 @@ namespace Altevan.IOLib
 	{
 	}
 
-	// Generated COM Interface class
 	[ComImport()]
 	[Guid("933020D0-D645-11D2-B949-0080C8276C2D")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
