@@ -189,15 +189,15 @@ namespace Altevan.IOLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
             // This is the interface ID FindConnectionPoint uses to select the event connection
             // point on the container.
             Guid IID_IODisplayEvents = new Guid(new byte[16] { 0x55, 0xB7, 0xBF, 0xC0, 0xDB, 0x5F, 0xCF, 0x11, 0x88, 0x2D, 0x44, 0x45, 0x53, 0x54, 0x00, 0x00 });
             // FindConnectionPoint reports failure as an exception. m_ConnectionPoint is assigned
             // only after it returns, so it stays null on failure and the next add tries Init
             // again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IODisplayEvents, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_IODisplayEvents, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         #region _IODisplayEvents_Event Members
@@ -248,19 +248,19 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        // Here eventCookie is a position in the list, not the COM cookie. The loop
+                        // index is a position in the list, not the COM cookie. The loop
                         // breaks on the first match, so it never indexes past the list that
                         // RemoveAt has just shortened. A handler added twice needs two removes. A
                         // handler that was never added is ignored.
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Delegate.Equals compares target and method, so a new delegate built
                             // from the same method and object still matches and removes the
                             // earlier subscription.
                             if(eventSink.m_KeyDownDelegate != null && eventSink.m_KeyDownDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 // Unadvise takes the cookie saved on this sink at add time, and
                                 // only this sink is disconnected.
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -319,12 +319,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_KeyPressDelegate != null && eventSink.m_KeyPressDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -377,12 +377,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_KeyUpDelegate != null && eventSink.m_KeyUpDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -435,12 +435,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_ClickDelegate != null && eventSink.m_ClickDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -493,12 +493,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_DblClickDelegate != null && eventSink.m_DblClickDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -551,12 +551,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_MouseDownImageDelegate != null && eventSink.m_MouseDownImageDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -610,12 +610,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_MouseMoveImageDelegate != null && eventSink.m_MouseMoveImageDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -668,12 +668,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_MouseUpImageDelegate != null && eventSink.m_MouseUpImageDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -726,12 +726,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_AnnotationToolActionDelegate != null && eventSink.m_AnnotationToolActionDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -784,12 +784,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_ScrolledDelegate != null && eventSink.m_ScrolledDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -842,12 +842,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_MouseWheelRotateImageDelegate != null && eventSink.m_MouseWheelRotateImageDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -901,12 +901,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_AcquisitionProgressDelegate != null && eventSink.m_AcquisitionProgressDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
@@ -959,12 +959,12 @@ namespace Altevan.IOLib
                     if(m_aEventSinkHelpers != null)
                     {
                         int count = m_aEventSinkHelpers.Count;
-                        for(int eventCookie = 0; eventCookie < count; eventCookie++)
+                        for(int index = 0; index < count; index++)
                         {
-                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[eventCookie];
+                            _IODisplayEvents_SinkHelper eventSink = (_IODisplayEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if(eventSink.m_BeingDestroyedDelegate != null && eventSink.m_BeingDestroyedDelegate.Equals(value))
                             {
-                                m_aEventSinkHelpers.RemoveAt(eventCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
                                 if(count <= 1)
                                 {
