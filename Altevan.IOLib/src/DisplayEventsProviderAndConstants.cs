@@ -103,12 +103,12 @@ namespace Altevan.IOLib
         }
 
         /// <summary>
-        /// action and item are passed on unchanged.
+        /// action and index are passed on unchanged.
         /// </summary>
-        public void AnnotationToolAction(AnnotationToolActionConstants action, int item)
+        public void AnnotationToolAction(AnnotationToolActionConstants action, int index)
         {
             if(m_AnnotationToolActionDelegate != null)
-                m_AnnotationToolActionDelegate(action, item);
+                m_AnnotationToolActionDelegate(action, index);
         }
 
         public void Scrolled()
@@ -127,15 +127,15 @@ namespace Altevan.IOLib
                 m_MouseWheelRotateImageDelegate(button, shift, x, y, ref imageX, ref imageY, inImage, delta);
         }
 
-        public void AcquisitionProgress(float progress, out bool cancel)
+        public void AcquisitionProgress(float fraction, out bool more)
         {
             // The handler's parameter is out, so it never sees a value from the control, and it
             // must assign one. Whatever it assigns is written back through this out parameter to
             // the caller. If the delegate holds several handlers, the value set by the last one
             // invoked is the one returned. With no handler attached, false is returned.
-            cancel = false;
+            more = false;
             if(m_AcquisitionProgressDelegate != null)
-                m_AcquisitionProgressDelegate(progress, out cancel);
+                m_AcquisitionProgressDelegate(fraction, out more);
         }
 
         /// <summary>
@@ -869,7 +869,7 @@ namespace Altevan.IOLib
 
         /// <summary>
         /// Same add and remove pattern as KeyDown. Each subscription gets its own sink, so each
-        /// sink writes cancel in turn.
+        /// sink writes more in turn.
         /// </summary>
         public event _IODisplayEvents_AcquisitionProgressEventHandler AcquisitionProgress
         {
