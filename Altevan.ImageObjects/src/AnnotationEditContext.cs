@@ -75,10 +75,10 @@ namespace Altevan.ImageObjects
             m_textBox.Parent = m_display;
             m_textBox.Multiline = true;
             
-            bool alignment;
+            bool inside;
             // The text box is placed in client coordinates, so the image rectangle is mapped
             // through the display zoom and offset.
-            Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out alignment));
+            Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out inside));
             System.Drawing.Point newLocation = newRect.Location;
             m_textBox.Location = newLocation;
             Size newTextSize = newRect.Size;

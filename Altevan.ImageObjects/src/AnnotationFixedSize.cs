@@ -53,12 +53,12 @@ namespace Altevan.ImageObjects
 		}
 
 		public virtual event InvalidatedEventHandler Invalidated;
-		protected virtual void raise_Invalidated(IAnnotation value0, EventArgs value1)
+		protected virtual void raise_Invalidated(IAnnotation sender, EventArgs e)
 		{
-			InvalidatedEventHandler temp = Invalidated;
-			if (temp != null)
+			InvalidatedEventHandler handler = Invalidated;
+			if (handler != null)
 			{
-				temp(value0, value1);
+				handler(sender, e);
 			}
 		}
 

@@ -94,12 +94,12 @@ namespace Altevan.ImageObjects
         /// <summary>
         /// Dispose of any resources
         /// </summary>
-        /// <param name="value"></param>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool value)
+        /// <param name="disposing"></param>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the public Dispose passes true here, and the pen is released on that path
             // alone.
-            if (value)
+            if (disposing)
             {
                 if (m_linePen != null)
                 {

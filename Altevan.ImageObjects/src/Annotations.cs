@@ -353,7 +353,7 @@ namespace Altevan.ImageObjects
 			EditContextLastPoint = newPoint;
 		}
 
-		public override Cursor CursorForEdit(PointF a, Matrix b)
+		public override Cursor CursorForEdit(PointF point, Matrix matrix)
 		{
 			return Cursors.Hand;
 		}

@@ -220,13 +220,13 @@ namespace Altevan.ImageObjects
 			GC.SuppressFinalize(this);
 		}
 
-        protected virtual void raise_GrabberProgress(IGrabber value0, GrabberProgressEventArgs value1) {
+        protected virtual void raise_GrabberProgress(IGrabber sender, GrabberProgressEventArgs e) {
             // The delegate is copied to a local so that an unsubscribe between the null test and
             // the call cannot leave a null to invoke.
-            GrabberProgressEventHandler handler0 = this.GrabberProgress;
-            if ((handler0 != null)) {
+            GrabberProgressEventHandler handler = this.GrabberProgress;
+            if ((handler != null)) {
                 // Handlers run synchronously on the raising thread, in subscription order.
-                handler0(value0, value1);
+                handler(sender, e);
             }
         }
     }

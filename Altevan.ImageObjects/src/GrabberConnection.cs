@@ -318,22 +318,22 @@ namespace Altevan.ImageObjects
 
             // first write out input
             // traverse chain starting at input
-            IGrabber p = m_input;
+            IGrabber grabber = m_input;
 
             // Writes one element per grabber, from the direct input down through each Input link
             // until null, named by the full type name. Example: A whose Input is B gives
             // <A>…</A><B>…</B>; ReadXmlContent turns these flat siblings back into the chain. A
             // grabber that also writes its own Input inside its element is written twice.
-            while (p != null)
+            while (grabber != null)
             {
-                writer.WriteStartElement(p.GetType().FullName);
+                writer.WriteStartElement(grabber.GetType().FullName);
 
-                p.WriteXml(writer);
+                grabber.WriteXml(writer);
 
                 writer.WriteEndElement();
 
                 // try getting the next grabber
-                p = p.Input;
+                grabber = grabber.Input;
             }
         }
 
@@ -372,17 +372,17 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void ReadXmlContent(XmlReader reader)
         {
-            IGrabber g;
+            IGrabber grabber;
             IGrabber target = this;
 
             // close existing input if there is one
-            IGrabber m = m_input;
+            IGrabber link = m_input;
 
             // The old input is unhooked, closed and dropped but not disposed.
-            if (m != null)
+            if (link != null)
             {
-                m.GrabberProgress -= new GrabberProgressEventHandler(this.InputGrabberProgress);
-                m.Close();
+                link.GrabberProgress -= new GrabberProgressEventHandler(this.InputGrabberProgress);
+                link.Close();
                 m_input = null;
             }
 
@@ -390,7 +390,7 @@ namespace Altevan.ImageObjects
             if (reader.IsStartElement())
             {
                 // create lowest level input
-                m = target;
+                link = target;
 
                 // Each sibling start element becomes the input of the one before: the first goes
                 // on this object, the second on the first, and so on. Stops at the first node that
@@ -408,16 +408,16 @@ namespace Altevan.ImageObjects
                     reader.Read();// move to next element
 
                     // create grabber using type name
-                    g = (IGrabber)System.Activator.CreateInstance(System.Reflection.Assembly.GetExecutingAssembly().GetType(type));
+                    grabber = (IGrabber)System.Activator.CreateInstance(System.Reflection.Assembly.GetExecutingAssembly().GetType(type));
 
                     // read grabber detail
-                    g.ReadXml(reader);
+                    grabber.ReadXml(reader);
 
                     // set as input
-                    m.Input = g;
+                    link.Input = grabber;
 
                     // make grabber new innermost grabber
-                    m = g;
+                    link = grabber;
 
                     // read end element
                     if (!empty)

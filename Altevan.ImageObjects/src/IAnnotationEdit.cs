@@ -29,7 +29,7 @@ namespace Altevan.ImageObjects
         // True if rectangle selects annotation
         [return:MarshalAs(UnmanagedType.U1)] bool HitByRectangle(RectangleF rect, Matrix matrix);
         // True if point selects annotation
-        [return:MarshalAs(UnmanagedType.U1)] bool HitByPoint(PointF p0, Matrix p1);
+        [return:MarshalAs(UnmanagedType.U1)] bool HitByPoint(PointF point, Matrix matrix);
         // Clone this
         IAnnotationEdit Clone();
         // True if edit successfully begun
@@ -39,8 +39,8 @@ namespace Altevan.ImageObjects
             EventHandler completionEventHandler, 
             [MarshalAs(UnmanagedType.U1)] bool newAnnotation);
         // Mouse cursor for given point and matrix
-        Cursor CursorForEdit(PointF p0, Matrix p1);
+        Cursor CursorForEdit(PointF point, Matrix matrix);
         // Move this by given size with matrix
-        void MoveBy(SizeF p0, Matrix p1);
+        void MoveBy(SizeF delta, Matrix matrix);
     }
 }
