@@ -43,8 +43,7 @@ namespace Altevan.ImageObjects
                     // longer raise progress through this connection.
                     m_input.Close();
                     m_input.GrabberProgress -= new GrabberProgressEventHandler(this.InputGrabberProgress);
-                    if (m_input is IDisposable)
-                        (m_input as IDisposable).Dispose();
+                    m_input.Dispose();
                     m_input = null;
                 }
             }
@@ -373,7 +372,6 @@ namespace Altevan.ImageObjects
         public void ReadXmlContent(XmlReader reader)
         {
             IGrabber grabber;
-            IGrabber target = this;
 
             // close existing input if there is one
             IGrabber link = m_input;
@@ -390,7 +388,7 @@ namespace Altevan.ImageObjects
             if (reader.IsStartElement())
             {
                 // create lowest level input
-                link = target;
+                link = this;
 
                 // Each sibling start element becomes the input of the one before: the first goes
                 // on this object, the second on the first, and so on. Stops at the first node that

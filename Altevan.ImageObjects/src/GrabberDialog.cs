@@ -48,8 +48,7 @@ namespace Altevan.ImageObjects
             {
                 InitializeComponent();
 
-                GrabbersAvailable grabbersAvailable = new GrabbersAvailable();
-                m_grabbersAvailable = grabbersAvailable;
+                m_grabbersAvailable = new GrabbersAvailable();
 
                 foreach (string name in m_grabbersAvailable.Names)
                 {
@@ -513,7 +512,6 @@ namespace Altevan.ImageObjects
 
             // Iterate from source to sink.
             IGrabber grabber = m_connection.Input;
-            int count = 0;
 
             while (grabber != null)
             {
@@ -538,7 +536,6 @@ namespace Altevan.ImageObjects
                 }
 
                 grabber = grabber.Input;
-                ++count;
             }
 
             m_listConfig.Items.Add("(End)");
@@ -902,7 +899,7 @@ namespace Altevan.ImageObjects
         #region Helpers
         static bool SingleSelected(ListView list)
         {
-            return (1 == list.SelectedIndices.Count) ? true : false;
+            return 1 == list.SelectedIndices.Count;
         }
 
         /// <summary>
@@ -948,9 +945,8 @@ namespace Altevan.ImageObjects
             while (true)
             {
                 before = at;
-                IGrabber next = after;
-                at = next;
-                after = next.Input;
+                at = after;
+                after = at.Input;
 
                 if (position == positionFromHead)
                     return true;

@@ -25,10 +25,9 @@ namespace Altevan.ImageObjects
 			{
 				// The input being replaced is closed before the field changes. Assigning null
 				// therefore closes the current input, and that close cascades down its own chain.
-				IGrabber tmp = m_input;
-				if(tmp != null)
+				if(m_input != null)
 				{
-					tmp.Close();
+					m_input.Close();
 				}
 				m_input = value;
 			}

@@ -44,7 +44,7 @@ namespace Altevan.ImageObjects
                 List<string> lReturn = new List<string>();
                 foreach (string sItem in m_grabbersAvailable.Keys)
                     lReturn.Add(sItem);
-                return lReturn; ;
+                return lReturn;
             }
         } 
 
