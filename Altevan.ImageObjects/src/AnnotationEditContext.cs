@@ -79,10 +79,8 @@ namespace Altevan.ImageObjects
             // The text box is placed in client coordinates, so the image rectangle is mapped
             // through the display zoom and offset.
             Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out inside));
-            System.Drawing.Point newLocation = newRect.Location;
-            m_textBox.Location = newLocation;
-            Size newTextSize = newRect.Size;
-            m_textBox.Size = newTextSize;
+            m_textBox.Location = newRect.Location;
+            m_textBox.Size = newRect.Size;
             Font newFont = annotationFont;
             if (newFont == null)
                 newFont = SystemFonts.DefaultFont;

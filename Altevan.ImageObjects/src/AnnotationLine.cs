@@ -63,7 +63,7 @@ namespace Altevan.ImageObjects
         public AnnotationLine(System.Drawing.Point from, Size size, Color color)
             : base(color)
         {
-            m_fromPoint = (PointF)from;
+            m_fromPoint = from;
             try
             {
                 m_toPoint = m_fromPoint + size;
@@ -77,7 +77,7 @@ namespace Altevan.ImageObjects
 
         public AnnotationLine(System.Drawing.Point from, Size size)
         {
-            m_fromPoint = (PointF)from;
+            m_fromPoint = from;
             try
             {
                 m_toPoint = m_fromPoint + size;
@@ -92,14 +92,14 @@ namespace Altevan.ImageObjects
         public AnnotationLine(System.Drawing.Point from, System.Drawing.Point to, Color color)
             : base(color)
         {
-            m_fromPoint = (PointF)from;
-            m_toPoint = (PointF)to;
+            m_fromPoint = from;
+            m_toPoint = to;
         }
 
         public AnnotationLine(System.Drawing.Point from, System.Drawing.Point to)
         {
-            m_fromPoint = (PointF)from;
-            m_toPoint = (PointF)to;
+            m_fromPoint = from;
+            m_toPoint = to;
         }
 
         /// <summary>

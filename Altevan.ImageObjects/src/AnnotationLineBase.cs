@@ -24,8 +24,7 @@ namespace Altevan.ImageObjects
         protected AnnotationLineBase()
         {
             //create pen object
-            Color newColor = System.Drawing.Color.White;
-            m_linePen = new Pen(newColor);
+            m_linePen = new Pen(System.Drawing.Color.White);
         }
 
         /// <summary>
@@ -103,11 +102,7 @@ namespace Altevan.ImageObjects
             {
                 if (m_linePen != null)
                 {
-                    IDisposable disposable = m_linePen as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
-                    }
+                    m_linePen.Dispose();
                 }
             }
         }

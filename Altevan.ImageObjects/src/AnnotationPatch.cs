@@ -19,14 +19,12 @@ namespace Altevan.ImageObjects
 		public AnnotationPatch(Patch patch)
 		{
 			m_patch = patch;
-			Color c = Color.White;
-			m_brush = new SolidBrush(c);
+			m_brush = new SolidBrush(Color.White);
 		}
 		public AnnotationPatch()
 		{
 			m_patch = null;
-			Color c = Color.White;
-			m_brush = new SolidBrush(c);
+			m_brush = new SolidBrush(Color.White);
 		}
 
 		public Patch Patch

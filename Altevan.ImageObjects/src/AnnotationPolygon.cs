@@ -91,7 +91,6 @@ namespace Altevan.ImageObjects
                 PointF p = m_points[0];
                 xMin = p.X;
                 xMax = p.X;
-                p = m_points[0];
                 yMin = p.Y;
                 yMax = p.Y;
                 for (int index = 1; index < m_points.Count; ++index)

@@ -16,8 +16,7 @@ namespace Altevan.ImageObjects
 
         protected AnnotationRectangleBase(Rectangle rect)
         {
-            RectangleF tmpRect = (RectangleF)rect;
-            m_rectangle = tmpRect; 
+            m_rectangle = rect;
         }
 
         protected AnnotationRectangleBase(RectangleF rect, Color color)
@@ -29,7 +28,7 @@ namespace Altevan.ImageObjects
         protected AnnotationRectangleBase(Rectangle rect, Color color)
             : base(color)
         {
-            m_rectangle = (RectangleF)rect;
+            m_rectangle = rect;
         }
 
         protected AnnotationRectangleBase()
@@ -171,8 +170,7 @@ namespace Altevan.ImageObjects
 
         protected override void HandleMouseDownImage(Display display, MouseImageEventArgs args)
         {
-            PointF imageLocation = args.ImageLocation;
-            EditContextDragHandle = HandleContainingPoint(imageLocation, display.Transform);
+            EditContextDragHandle = HandleContainingPoint(args.ImageLocation, display.Transform);
             // Storing the grab offset lets a move keep the point under the cursor fixed, instead
             // of jumping the origin to the mouse.
             EditContextOffsetPoint = new PointF(args.ImageX - m_rectangle.X, args.ImageY - m_rectangle.Y);
@@ -184,18 +182,14 @@ namespace Altevan.ImageObjects
             // on the body, so the whole rectangle follows the mouse.
             if (EditContextDragHandle >= 0)
             {
-                PointF imageLocation = args.ImageLocation;
-                PositionHandle(EditContextDragHandle, imageLocation, ResizePreservesCentre);
+                PositionHandle(EditContextDragHandle, args.ImageLocation, ResizePreservesCentre);
             }
             else
             {
                 OnInvalidated();
                 
-                PointF offsetPoint = EditContextOffsetPoint;
-                m_rectangle.X = args.ImageX - offsetPoint.X;
-
-                offsetPoint = EditContextOffsetPoint;
-                m_rectangle.Y = args.ImageY - offsetPoint.Y;
+                m_rectangle.X = args.ImageX - EditContextOffsetPoint.X;
+                m_rectangle.Y = args.ImageY - EditContextOffsetPoint.Y;
                 OnInvalidated();
             }
         }

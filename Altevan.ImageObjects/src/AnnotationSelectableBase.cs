@@ -246,10 +246,7 @@ namespace Altevan.ImageObjects
 
         protected virtual void HandleMouseDownImage(Display display, MouseImageEventArgs args)
         {
-            short handle = 0;
-            PointF imageLocation = args.ImageLocation;
-            handle = HandleContainingPoint(imageLocation, display.Transform);
-            m_editContext.m_dragHandle = handle;
+            m_editContext.m_dragHandle = HandleContainingPoint(args.ImageLocation, display.Transform);
         }
 
         protected virtual void HandleMouseMoveImage(Display display, MouseImageEventArgs args)
@@ -314,10 +311,8 @@ namespace Altevan.ImageObjects
                 for (int i = 0; i < handles.Length; ++i)
                 {
                     PointF handleCentre = handles[i];
-                    Rectangle handleTruth = HandleRectangleDeviceAt(handleCentre);
-
                     Rectangle handle = HandleRectangleDeviceAt(handleCentre);
-                    graphics.FillRectangle(b, handleTruth); // Draw Black Box
+                    graphics.FillRectangle(b, handle); // Draw Black Box
                     ControlPaint.DrawGrabHandle(graphics, handle, false, true);
                 }
                 graphics.Restore(gs);

@@ -272,9 +272,8 @@ namespace Altevan.ImageObjects
 
     protected void OnDisplayRegionChanged()
     {
-      EventArgs eventArgs = EventArgs.Empty;
       if (DisplayRegionChanged != null)
-        DisplayRegionChanged(this, eventArgs);
+        DisplayRegionChanged(this, EventArgs.Empty);
     }
 
     protected void HandleMouseDownImage(Display display, MouseImageEventArgs args)
@@ -343,9 +342,8 @@ namespace Altevan.ImageObjects
         m_display.Update();
         UpdateContextRectangle();
 
-        EventArgs eventArgs = EventArgs.Empty;
         if (DisplayRegionChanged != null)
-          DisplayRegionChanged(this, eventArgs);
+          DisplayRegionChanged(this, EventArgs.Empty);
         break;
       default:
         SetCursorForShift(Control.ModifierKeys);
@@ -628,7 +626,7 @@ namespace Altevan.ImageObjects
       {
         m_tooltip.InitialDelay = 0; // update tooltip text instantly
         // The percentage is truncated: 1.234 shows as 123%.
-        m_tooltip.SetToolTip(m_display, (String)
+        m_tooltip.SetToolTip(m_display,
           "Zoom factor: " + (int)(newZoom * 100.0f) + "%");
       }
 
@@ -641,9 +639,8 @@ namespace Altevan.ImageObjects
       }
 
       // handle display region changed
-      EventArgs eventArgs = EventArgs.Empty;
       if (DisplayRegionChanged != null)
-        DisplayRegionChanged(this, eventArgs);
+        DisplayRegionChanged(this, EventArgs.Empty);
 
       // Restarts the hide countdown after every zoom change.
       StartTimer();
@@ -718,10 +715,9 @@ namespace Altevan.ImageObjects
       // snapshot to erase the previous rectangle, so this must run before any
       // DrawSelectionRectangle.
       System.Drawing.Rectangle rect = m_display.Bounds;
-      System.Drawing.Bitmap back = new System.Drawing.Bitmap(rect.Width, rect.Height);
-      m_windowBuffer = back;
+      m_windowBuffer = new System.Drawing.Bitmap(rect.Width, rect.Height);
 
-      System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(back);
+      System.Drawing.Graphics graph = System.Drawing.Graphics.FromImage(m_windowBuffer);
       System.Drawing.Size blockRegionSize = rect.Size;
 
       System.Drawing.Point copyPos = m_display.PointToScreen(System.Drawing.Point.Empty);
@@ -977,10 +973,9 @@ namespace Altevan.ImageObjects
 
     private void CreateContextDisplay()
     {
-      Display display = new Display();
-      m_contextDisplay = display;
+      m_contextDisplay = new Display();
       // The overview is a child of the main display, placed at the context margins.
-      m_display.Controls.Add(display);
+      m_display.Controls.Add(m_contextDisplay);
 
       m_contextDisplay.Left = m_ContextMarginX;
       m_contextDisplay.Top = m_ContextMarginY;
@@ -994,8 +989,7 @@ namespace Altevan.ImageObjects
 
       // add annotation rectangle indicating the visible zoom region
       m_contextRectangle = new AnnotationRectangle();
-      Color colorRed = Color.Red;
-      m_contextRectangle.Color = colorRed;
+      m_contextRectangle.Color = Color.Red;
       m_contextDisplay.Annotations.Add(m_contextRectangle);
 
       // allow to drag the context display as well
@@ -1018,7 +1012,7 @@ namespace Altevan.ImageObjects
         if (contextDisplay != null)
         {
           m_display.Controls.Remove(contextDisplay);
-          if (contextDisplay != null) contextDisplay.Dispose();
+          contextDisplay.Dispose();
           m_contextDisplay = null;
           m_contextRectangle = null;
         }
