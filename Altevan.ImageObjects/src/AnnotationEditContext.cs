@@ -141,7 +141,7 @@ namespace Altevan.ImageObjects
         }
 
         /// <summary>
-        /// Sets a numbered cursor (0 restores); stock cursors stand in for the numbered ones.
+        /// Sets a numbered cursor (0 restores): the stock cursor Util.StockCursor gives for the number.
         /// </summary>
         public void SetDisplayCursor(uint cursorID)
         {

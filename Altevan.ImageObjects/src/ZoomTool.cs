@@ -530,8 +530,8 @@ namespace Altevan.ImageObjects
     }
 
     /// <summary>
-    /// sets a numbered cursor on the display, 0 restoring the one it had before; stock cursors
-    /// stand in for the numbered ones (Util.StockCursor).
+    /// sets a numbered cursor on the display, 0 restoring the one it had before; Util.StockCursor
+    /// gives the stock cursor for each number.
     /// </summary>
     protected void SetDisplayCursor(uint cursorID)
     {
