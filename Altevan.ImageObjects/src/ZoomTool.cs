@@ -913,16 +913,16 @@ namespace Altevan.ImageObjects
         {
           System.Threading.TimerCallback timerDelegate =
             new System.Threading.TimerCallback(this.AsyncTimerSignalled);
-          // One-shot timer, because period -1 means it does not repeat. The delay is cut to whole
+          // One-shot timer, because an infinite period means it does not repeat. The delay is cut to whole
           // seconds: 2.7 gives 2000 ms, and 0.5 gives 0, which fires at once.
           m_timer = new System.Threading.Timer(timerDelegate, null,
-                             ((int)m_ContextDelay) * 1000, -1);
+                             ((int)m_ContextDelay) * 1000, Timeout.Infinite);
         }
         else
         {
           // Reschedules the existing timer, so repeated zooms push the hide back instead of stacking
           // timers.
-          m_timer.Change(((int)m_ContextDelay) * 1000, -1);
+          m_timer.Change(((int)m_ContextDelay) * 1000, Timeout.Infinite);
         }
       }
     }
