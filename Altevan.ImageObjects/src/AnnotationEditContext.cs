@@ -75,14 +75,12 @@ namespace Altevan.ImageObjects
             m_textBox.Parent = m_display;
             m_textBox.Multiline = true;
             
-            bool alignment;
+            bool inside;
             // The text box is placed in client coordinates, so the image rectangle is mapped
             // through the display zoom and offset.
-            Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out alignment));
-            System.Drawing.Point newLocation = newRect.Location;
-            m_textBox.Location = newLocation;
-            Size newTextSize = newRect.Size;
-            m_textBox.Size = newTextSize;
+            Rectangle newRect = Rectangle.Round(m_display.ImageToClient(imageRect, out inside));
+            m_textBox.Location = newRect.Location;
+            m_textBox.Size = newRect.Size;
             Font newFont = annotationFont;
             if (newFont == null)
                 newFont = SystemFonts.DefaultFont;
@@ -143,7 +141,7 @@ namespace Altevan.ImageObjects
         }
 
         /// <summary>
-        /// Sets a numbered cursor (0 restores); stock cursors stand in for the numbered ones.
+        /// Sets a numbered cursor (0 restores): the stock cursor Util.StockCursor gives for the number.
         /// </summary>
         public void SetDisplayCursor(uint cursorID)
         {

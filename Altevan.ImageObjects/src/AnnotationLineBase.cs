@@ -24,8 +24,7 @@ namespace Altevan.ImageObjects
         protected AnnotationLineBase()
         {
             //create pen object
-            Color newColor = System.Drawing.Color.White;
-            m_linePen = new Pen(newColor);
+            m_linePen = new Pen(System.Drawing.Color.White);
         }
 
         /// <summary>
@@ -94,20 +93,16 @@ namespace Altevan.ImageObjects
         /// <summary>
         /// Dispose of any resources
         /// </summary>
-        /// <param name="value"></param>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool value)
+        /// <param name="disposing"></param>
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only the public Dispose passes true here, and the pen is released on that path
             // alone.
-            if (value)
+            if (disposing)
             {
                 if (m_linePen != null)
                 {
-                    IDisposable disposable = m_linePen as IDisposable;
-                    if (disposable != null)
-                    {
-                        disposable.Dispose();
-                    }
+                    m_linePen.Dispose();
                 }
             }
         }

@@ -19,14 +19,12 @@ namespace Altevan.ImageObjects
 		public AnnotationPatch(Patch patch)
 		{
 			m_patch = patch;
-			Color c = Color.White;
-			m_brush = new SolidBrush(c);
+			m_brush = new SolidBrush(Color.White);
 		}
 		public AnnotationPatch()
 		{
 			m_patch = null;
-			Color c = Color.White;
-			m_brush = new SolidBrush(c);
+			m_brush = new SolidBrush(Color.White);
 		}
 
 		public Patch Patch
@@ -92,12 +90,12 @@ namespace Altevan.ImageObjects
 		public virtual event InvalidatedEventHandler Invalidated;
 		private SolidBrush m_brush;
 		private Patch m_patch;
-		protected virtual void raise_Invalidated(IAnnotation value0, EventArgs value1)
+		protected virtual void raise_Invalidated(IAnnotation sender, EventArgs e)
 		{
-			InvalidatedEventHandler temp = Invalidated;
-			if (temp != null)
+			InvalidatedEventHandler handler = Invalidated;
+			if (handler != null)
 			{
-				temp(value0, value1);
+				handler(sender, e);
 			}
 		}
 
