@@ -4,125 +4,91 @@ namespace Altevan.IOLib {
     
     public enum MotifPositionSubsetConstants {
         
-        #line hidden
         /// <summary>
         /// These values are exchanged as plain integers with the component. Keep each number
         /// unchanged.
         /// </summary>
         ioOdd = 0,
         
-        #line hidden
         ioEven = 1,
         
-        #line hidden
         ioOddAndEven = 2,
     }
     
     public enum InsideOutsideConstants {
         
-        #line hidden
         /// <summary>
         /// Outside is 0, so an enum field left at its default value means outside.
         /// </summary>
         ioOutside = 0,
         
-        #line hidden
         ioInside = 1,
     }
     
     public enum OutputFormConstants {
         
-        #line hidden
         ioPhaseresidual = 0,
         
-        #line hidden
         ioCrossCorrelation = 1,
     }
     
     public enum ShapeConstants {
         
-        #line hidden
         ioAnnotationRectangle = 0,
         
-        #line hidden
         ioAnnotationSquare = 1,
         
-        #line hidden
         ioAnnotationOval = 2,
         
-        #line hidden
         ioAnnotationCircle = 3,
         
-        #line hidden
         ioAnnotationRoundedRectangle = 4,
         
-        #line hidden
         ioAnnotationRoundedSquare = 5,
         
-        #line hidden
         ioAnnotationLine = 6,
         
-        #line hidden
         ioAnnotationPolygon = 7,
         
-        #line hidden
         ioAnnotationString = 8,
         
-        #line hidden
         ioAnnotationArrow = 9,
     }
     
     public enum MousePointerConstants {
         
-        #line hidden
         ioPointerDefault = 0,
         
-        #line hidden
         ioPointerArrow = 1,
         
-        #line hidden
         ioPointerCross = 2,
         
-        #line hidden
         ioPointerIbeam = 3,
         
-        #line hidden
         ioPointerIcon = 4,
         
-        #line hidden
         ioPointerSize = 5,
         
-        #line hidden
         ioPointerSizeNESW = 6,
         
-        #line hidden
         ioPointerSizeNS = 7,
         
-        #line hidden
         ioPointerSizeNWSE = 8,
         
-        #line hidden
         ioPointerSizeWE = 9,
         
-        #line hidden
         ioPointerUpArrow = 10,
         
-        #line hidden
         ioPointerHourglass = 11,
         
-        #line hidden
         ioPointerNoDrop = 12,
         
-        #line hidden
         ioPointerArrowHourglass = 13,
         
-        #line hidden
         ioPointerArrowQuestion = 14,
         
-        #line hidden
         ioPointerSizeAll = 15,
         
-        #line hidden
         /// <summary>
         /// Custom sits at 99, apart from the 0–15 run, so the valid values are not contiguous.
         /// </summary>
@@ -131,157 +97,121 @@ namespace Altevan.IOLib {
     
     public enum NoiseTypeConstants {
         
-        #line hidden
         ioExponential = 0,
         
-        #line hidden
         ioUniform = 1,
         
-        #line hidden
         ioGaussian = 2,
     }
     
     public enum ResamplingConstants {
         
-        #line hidden
         /// <summary>
         /// The values are fixed integers exchanged with the component. Reordering the members or
         /// inserting one would change what each existing call asks for.
         /// </summary>
         ioResamplingNneighbour = 0,
         
-        #line hidden
         ioResamplingBicubic = 1,
         
-        #line hidden
         ioResamplingBilinear = 2,
     }
     
     public enum SnapModeConstants {
         
-        #line hidden
         /// <summary>
         /// The default value 0 is the synchronous mode.
         /// </summary>
         ioSnapSynchronously = 0,
         
-        #line hidden
         ioSnapAsynchronously = 1,
     }
     
     public enum KernelShapeConstants {
         
-        #line hidden
         ioHorizontal = 0,
         
-        #line hidden
         ioVertical = 1,
         
-        #line hidden
         ioTwoDimensional = 2,
     }
     
     public enum InterpolationModeConstants {
         
-        #line hidden
         /// <summary>
         /// The names and numbers match the members of System.Drawing.Drawing2D.InterpolationMode
         /// from 0 to 7. Even so, convert between the two by name rather than relying on that match.
         /// </summary>
         ioInterpolationModeDefault = 0,
         
-        #line hidden
         ioInterpolationModeLowQuality = 1,
         
-        #line hidden
         ioInterpolationModeHighQuality = 2,
         
-        #line hidden
         ioInterpolationModeBilinear = 3,
         
-        #line hidden
         ioInterpolationModeBicubic = 4,
         
-        #line hidden
         ioInterpolationModeNearestNeighbor = 5,
         
-        #line hidden
         ioInterpolationModeHighQualityBilinear = 6,
         
-        #line hidden
         ioInterpolationModeHighQualityBicubic = 7,
     }
     
     public enum ImageEventsConstants {
         
-        #line hidden
         /// <summary>
         /// Size-changed is 0, so an event code left at its default value reads as a size change.
         /// </summary>
         ioImageEventSizeChanged = 0,
         
-        #line hidden
         ioImageEventContentsChanged = 1,
     }
     
     public enum RenderModeConstants {
         
-        #line hidden
         /// <summary>
         /// The default value 0 selects the image's own palette.
         /// </summary>
         ioImagePalette = 0,
         
-        #line hidden
         ioSharedColorPaletteSpeed = 1,
         
-        #line hidden
         ioSharedColorPaletteQuality = 2,
     }
     
     public enum PixelTypeConstants {
         
-        #line hidden
         /// <summary>
         /// The numbering starts at 1, so default(PixelTypeConstants), which is 0, is not a named
         /// member. Code that holds an uninitialised field of this type carries an unnamed value.
         /// </summary>
         ioPixelTypeBoolean = 1,
         
-        #line hidden
         ioPixelType1Byte = 2,
         
-        #line hidden
         ioPixelType1ByteSigned = 3,
         
-        #line hidden
         ioPixelType2Byte = 4,
         
-        #line hidden
         ioPixelType2ByteSigned = 5,
         
-        #line hidden
         ioPixelType4Byte = 6,
         
-        #line hidden
         ioPixelType4ByteSigned = 7,
         
-        #line hidden
         ioPixelTypeFloat = 8,
         
-        #line hidden
         ioPixelTypeDouble = 9,
         
-        #line hidden
         ioPixelTypeComplexFloat = 10,
         
-        #line hidden
         ioPixelTypeComplexDouble = 11,
     }
     
     public enum StructuringElementNameConstants {
         
-        #line hidden
         /// <summary>
         /// The numbering has gaps (5–6, 11–17, 27–39). Code that loops from the first to the last
         /// value, or that checks the range with a simple min/max test, will produce identifiers
@@ -289,58 +219,40 @@ namespace Altevan.IOLib {
         /// </summary>
         ioGolayC4 = 0,
         
-        #line hidden
         ioGolayC48 = 1,
         
-        #line hidden
         ioGolayC8 = 2,
         
-        #line hidden
         ioGolayD4 = 3,
         
-        #line hidden
         ioGolayD8 = 4,
         
-        #line hidden
         ioGolayE4 = 7,
         
-        #line hidden
         ioGolayE8 = 8,
         
-        #line hidden
         ioGolayF4 = 9,
         
-        #line hidden
         ioGolayF8 = 10,
         
-        #line hidden
         ioGolayH4 = 18,
         
-        #line hidden
         ioGolayH48 = 19,
         
-        #line hidden
         ioGolayH8 = 20,
         
-        #line hidden
         ioGolayI4 = 21,
         
-        #line hidden
         ioGolayI8 = 22,
         
-        #line hidden
         ioGolayL4 = 23,
         
-        #line hidden
         ioGolayL8 = 24,
         
-        #line hidden
         ioGolayM4 = 25,
         
-        #line hidden
         ioGolayM8 = 26,
         
-        #line hidden
         /// <summary>
         /// The convex-hull identifiers begin at 40, separate from the Golay block. Keep both
         /// blocks' values fixed, since the number itself is what gets passed across the interop
@@ -348,43 +260,34 @@ namespace Altevan.IOLib {
         /// </summary>
         ioConvexHullDiamond = 40,
         
-        #line hidden
         ioConvexHullOctagon = 41,
         
-        #line hidden
         ioConvexHullSquare = 42,
     }
     
     public enum StructuringShapeConstants {
         
-        #line hidden
         ioOctagon = 0,
         
-        #line hidden
         ioSquare = 1,
         
-        #line hidden
         ioDiamond = 2,
         
-        #line hidden
         ioCircle = 3,
     }
     
     public enum RangeModeConstants {
         
-        #line hidden
         /// <summary>
         /// The default value 0 is manual.
         /// </summary>
         ioManual = 0,
         
-        #line hidden
         ioAutomatic = 1,
     }
     
     public enum SimpleResamplingConstants {
         
-        #line hidden
         /// <summary>
         /// This enum uses different numbers from ResamplingConstants: bilinear is 1 here and 2
         /// there. Casting one enum to the other through int therefore changes the method, so map
@@ -392,28 +295,23 @@ namespace Altevan.IOLib {
         /// </summary>
         ioNneighbour = 0,
         
-        #line hidden
         ioBilinear = 1,
     }
     
     public enum ToolModeConstants {
         
-        #line hidden
         /// <summary>
         /// The default value 0 turns the tool off.
         /// </summary>
         ioAnnotationToolOff = 0,
         
-        #line hidden
         ioAnnotationToolMouseSelect = 1,
         
-        #line hidden
         ioAnnotationToolMouseCreate = 2,
     }
     
     public enum ToolEditingConstants {
         
-        #line hidden
         /// <summary>
         /// The members of this enum are single-bit flags meant to be combined. For example,
         /// CannotMove | CannotDelete = 1 | 4 = 5. The enum has no [Flags] attribute, so ToString on
@@ -421,19 +319,14 @@ namespace Altevan.IOLib {
         /// </summary>
         ioAnnotationToolCannotMove = 1,
         
-        #line hidden
         ioAnnotationToolCannotResize = 2,
         
-        #line hidden
         ioAnnotationToolCannotDelete = 4,
         
-        #line hidden
         ioAnnotationToolCannotClone = 8,
         
-        #line hidden
         ioAnnotationToolCannotSelect = 16,
         
-        #line hidden
         /// <summary>
         /// All bits of the low byte are set, so this value contains every flag above (1|2|4|8|16 =
         /// 31) plus three bits no member names. Testing for "cannot modify" with equality fails on
