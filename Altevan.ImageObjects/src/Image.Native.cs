@@ -115,18 +115,18 @@ namespace Altevan.ImageObjects
     /// <summary>
     /// A native line of floats: count elements of width floats each.
     /// </summary>
-    internal unsafe struct Syn_LineOfFloats
+    internal unsafe struct LineOfFloats
     {
         public int m_count;
         public int m_width;
         public float* m_data;
 
-        public Syn_LineOfFloats* Syn_LineOfFloatsFromCount(int count, int width)
+        public LineOfFloats* LineOfFloatsFromCount(int count, int width)
         {
             m_count = count;
             m_width = width;
             m_data = (float*)MSVCR90_0.operatornew((uint)(count * width * sizeof(float)));
-            fixed (Syn_LineOfFloats* self = &this)
+            fixed (LineOfFloats* self = &this)
                 return self;
         }
 

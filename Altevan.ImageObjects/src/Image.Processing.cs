@@ -421,7 +421,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         private static float[] FloatsOf(List<float> list, int count, string paramName)
         {
-            Syn_LineOfFloats* line = NewLineOfFloats(list, (uint)count, paramName);
+            LineOfFloats* line = NewLineOfFloats(list, (uint)count, paramName);
             if (null == line)
                 return null;
             float[] values = new float[count];

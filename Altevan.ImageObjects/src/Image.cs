@@ -721,21 +721,21 @@ namespace Altevan.ImageObjects
         /// which the callee reads as "not supplied". A count other than requiredSize throws, naming
         /// paramName. The caller owns the result.
         /// </summary>
-        private static unsafe Syn_LineOfFloats* NewLineOfFloats(List<float> floatList, uint requiredSize, string paramName)
+        private static unsafe LineOfFloats* NewLineOfFloats(List<float> floatList, uint requiredSize, string paramName)
         {
             if (null == floatList)
                 return null;
             if (floatList.Count != requiredSize)
                 throw new ArgumentException("Wrong number of " + paramName, paramName);
-            Syn_LineOfFloats* thelof;
+            LineOfFloats* thelof;
             // Native storage for a line of floats. If its constructor throws, the
             // storage is freed in the finally block.
-            Syn_LineOfFloats* storage = (Syn_LineOfFloats*)MSVCR90_0.operatornew((uint)sizeof(Syn_LineOfFloats)); // this is the new operator
+            LineOfFloats* storage = (LineOfFloats*)MSVCR90_0.operatornew((uint)sizeof(LineOfFloats)); // this is the new operator
             bool constructed = false;
             try
             {
                 if (null != storage)
-                    thelof = storage->Syn_LineOfFloatsFromCount(floatList.Count, 1);
+                    thelof = storage->LineOfFloatsFromCount(floatList.Count, 1);
                 else
                     thelof = null;
                 constructed = true;

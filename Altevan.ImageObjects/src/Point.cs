@@ -3,11 +3,11 @@ namespace Altevan.ImageObjects
     /// <summary>A 2D point.</summary>
     public partial class Point : Coordinates
     {
-        /// <summary>Create a 5D point from a Syn_Point.</summary>
-        /// <param name="pt">The Syn_Point.</param>
-        internal unsafe Point(Syn_Point *pt)
+        /// <summary>Create a 5D point from a NativePoint.</summary>
+        /// <param name="pt">The NativePoint.</param>
+        internal unsafe Point(NativePoint *pt)
         {
-            // The point is filled from native memory, so pt must point to a valid Syn_Point for
+            // The point is filled from native memory, so pt must point to a valid NativePoint for
             // the whole call.
             this.SetFromPoint (pt);
         }

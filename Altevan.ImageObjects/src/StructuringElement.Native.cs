@@ -26,7 +26,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         internal unsafe void SetVectors(Syn_HitOrMiss which, Image source)
         {
-            List<Syn_Vector> found = new List<Syn_Vector>();
+            List<NativeVector> found = new List<NativeVector>();
             int cx = source.SizeX / 2, cy = source.SizeY / 2, cz = source.SizeZ / 2, ct = source.SizeT / 2, cb = source.SizeB / 2;
             for (int b = 0; b < source.SizeB; b++)
                 for (int t = 0; t < source.SizeT; t++)
@@ -36,7 +36,7 @@ namespace Altevan.ImageObjects
                             {
                                 if (source.get_Pixel(x, y, z, t, b) != 0.0)
                                 {
-                                    Syn_Vector v = new Syn_Vector();
+                                    NativeVector v = new NativeVector();
                                     v.x = x - cx;
                                     v.y = y - cy;
                                     v.z = z - cz;
@@ -45,8 +45,8 @@ namespace Altevan.ImageObjects
                                     found.Add(v);
                                 }
                             }
-            Syn_Vector[] vectors = found.ToArray();
-            fixed (Syn_Vector* p = vectors)
+            NativeVector[] vectors = found.ToArray();
+            fixed (NativeVector* p = vectors)
             {
                 this.m_pObject->Set(which, p, vectors.Length);
             }
@@ -54,8 +54,8 @@ namespace Altevan.ImageObjects
 
         internal unsafe void SetVectors(Syn_HitOrMiss which, Vectors source)
         {
-            Syn_Vector[] vectors = new Syn_Vector[source.Count];
-            fixed (Syn_Vector* p = vectors)
+            NativeVector[] vectors = new NativeVector[source.Count];
+            fixed (NativeVector* p = vectors)
             {
                 for (int i = 0; i < vectors.Length; i++)
                 {
@@ -76,7 +76,7 @@ namespace Altevan.ImageObjects
         internal unsafe void GetVectors(Syn_HitOrMiss which, Vectors vectors)
         {
             vectors.Clear();
-            Syn_Vector* p = this.m_pObject->Vectors(which);
+            NativeVector* p = this.m_pObject->Vectors(which);
             for (int i = 0; i < this.m_pObject->Count(which); i++)
             {
                 vectors.Add(new Vector(p + i));
@@ -128,7 +128,7 @@ namespace Altevan.ImageObjects
     /// A native structuring element of several kernels (e.g. the rotations of a predefined one);
     /// StructuringElement.SetFromStructuringElement takes one of them.
     /// </summary>
-    internal unsafe struct Syn_StructuringElement
+    internal unsafe struct StructuringElementKernels
     {
         internal ATL.CIOStructuringElement* m_kernels;
         internal int m_count;
@@ -150,9 +150,9 @@ namespace Altevan.ImageObjects
         internal unsafe struct CIOStructuringElement
         {
             private IntPtr m_vtable;
-            private Syn_Vector* m_hits;
+            private NativeVector* m_hits;
             private int m_hitCount;
-            private Syn_Vector* m_misses;
+            private NativeVector* m_misses;
             private int m_missCount;
 
             internal static CIOStructuringElement* New()
@@ -176,7 +176,7 @@ namespace Altevan.ImageObjects
                 return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hitCount : m_missCount;
             }
 
-            internal Syn_Vector* Vectors(Syn_HitOrMiss which)
+            internal NativeVector* Vectors(Syn_HitOrMiss which)
             {
                 return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hits : m_misses;
             }
@@ -184,16 +184,16 @@ namespace Altevan.ImageObjects
             /// <summary>
             /// Replaces one set with a copy of count vectors (which may be this set's own).
             /// </summary>
-            internal void Set(Syn_HitOrMiss which, Syn_Vector* vectors, int count)
+            internal void Set(Syn_HitOrMiss which, NativeVector* vectors, int count)
             {
-                Syn_Vector* copy = null;
+                NativeVector* copy = null;
                 if (count > 0)
                 {
-                    copy = (Syn_Vector*)Marshal.AllocHGlobal(count * sizeof(Syn_Vector));
+                    copy = (NativeVector*)Marshal.AllocHGlobal(count * sizeof(NativeVector));
                     for (int i = 0; i < count; i++)
                         copy[i] = vectors[i];
                 }
-                Syn_Vector* old = Vectors(which);
+                NativeVector* old = Vectors(which);
                 if (old != null)
                     Marshal.FreeHGlobal((IntPtr)old);
                 if (which == Syn_HitOrMiss.SYNSES_FILTER_HIT)
@@ -210,7 +210,7 @@ namespace Altevan.ImageObjects
 
             internal void Reflect(Syn_HitOrMiss which)
             {
-                Syn_Vector* p = Vectors(which);
+                NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
                 {
                     p[i].x = -p[i].x;
@@ -223,7 +223,7 @@ namespace Altevan.ImageObjects
 
             internal void Dual()
             {
-                Syn_Vector* hits = m_hits;
+                NativeVector* hits = m_hits;
                 int hitCount = m_hitCount;
                 m_hits = m_misses;
                 m_hitCount = m_missCount;
@@ -235,9 +235,9 @@ namespace Altevan.ImageObjects
             /// Widens min and max to the set's vectors, component by component; while initialise is
             /// non-zero the first vector found sets both and initialise is cleared.
             /// </summary>
-            internal void ExtremeElements(ref Syn_Vector min, ref Syn_Vector max, Syn_HitOrMiss which, ref int initialise)
+            internal void ExtremeElements(ref NativeVector min, ref NativeVector max, Syn_HitOrMiss which, ref int initialise)
             {
-                Syn_Vector* p = Vectors(which);
+                NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
                 {
                     if (initialise != 0)
@@ -259,7 +259,7 @@ namespace Altevan.ImageObjects
                 }
             }
 
-            internal void put_AsStructuringElement(int kernel, ref Syn_StructuringElement ses)
+            internal void put_AsStructuringElement(int kernel, ref StructuringElementKernels ses)
             {
                 CIOStructuringElement* source = ses.m_kernels + kernel;
                 Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, source->m_hits, source->m_hitCount);

@@ -76,7 +76,7 @@ namespace Altevan.ImageObjects
         /// The hit and miss sets are folded into the same min and max, and the shared initialise
         /// flag carries across both calls so the second extends the first's range.
         /// </summary>
-        unsafe internal void GetExtent(Syn_Vector* min, Syn_Vector* max, int* initialise)
+        unsafe internal void GetExtent(NativeVector* min, NativeVector* max, int* initialise)
         {
             this.m_pObject->ExtremeElements(ref *min, ref *max, Syn_HitOrMiss.SYNSES_FILTER_HIT, ref *initialise);
             this.m_pObject->ExtremeElements(ref *min, ref *max, Syn_HitOrMiss.SYNSES_FILTER_MISS, ref *initialise);
@@ -85,7 +85,7 @@ namespace Altevan.ImageObjects
         /// <summary>
         /// Loads this element from the native structure using the given kernel number.
         /// </summary>
-        unsafe internal void SetFromStructuringElement(Syn_StructuringElement* ses, int kernel)
+        unsafe internal void SetFromStructuringElement(StructuringElementKernels* ses, int kernel)
         {
             this.m_pObject->put_AsStructuringElement(kernel, ref *ses);
         }

@@ -11,8 +11,8 @@ namespace Altevan.ImageObjects
 		/// </summary>
 		unsafe private Vector GetMinMaxVector(bool max)
 		{
-			Syn_Vector minimum = new Syn_Vector();
-			Syn_Vector maximum = new Syn_Vector();
+			NativeVector minimum = new NativeVector();
+			NativeVector maximum = new NativeVector();
 			int initialise = 1;
 			foreach (StructuringElement currentSE in this)
 			{

@@ -14,7 +14,7 @@ namespace Altevan.ImageObjects
 		// vectors
 
 		#region Internal Constructors
-		unsafe internal Vector( Syn_Vector* pt ) {
+		unsafe internal Vector( NativeVector* pt ) {
 			// Copies the five components out of the native vector; the pointer is not kept.
 			this.SetFromVector( pt );
 		}
@@ -35,7 +35,7 @@ namespace Altevan.ImageObjects
 		#endregion
 
 		#region Internal Methods
-		unsafe internal void SetFromVector( Syn_Vector* pt ) {
+		unsafe internal void SetFromVector( NativeVector* pt ) {
 			x = pt->x;
 			y = pt->y;
 			z = pt->z;	
@@ -47,7 +47,7 @@ namespace Altevan.ImageObjects
         /// Zeroes the target and then adds each component, so the native vector ends up holding
         /// exactly this vector's values; the same pointer is returned, which allows chaining.
         /// </summary>
-        unsafe internal Syn_Vector* op_Implicit(Syn_Vector* pt)
+        unsafe internal NativeVector* op_Implicit(NativeVector* pt)
         {
             pt->x = 0;
             pt->y = 0;

@@ -1,8 +1,8 @@
 namespace Altevan.ImageObjects
 {
-    /// <summary>Native 5D point (stand-in for the native library's struct): the five
+    /// <summary>Native 5D point: the five
     /// coordinates that Point copies in.</summary>
-    internal struct Syn_Point
+    internal struct NativePoint
     {
         public float x;
         public float y;

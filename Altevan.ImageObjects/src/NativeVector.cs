@@ -1,8 +1,8 @@
 namespace Altevan.ImageObjects
 {
-    /// <summary>Native 5D vector (stand-in for the native library's struct): the five
+    /// <summary>Native 5D vector: the five
     /// components that Vector copies in and out.</summary>
-    internal struct Syn_Vector
+    internal struct NativeVector
     {
         public float x;
         public float y;
