@@ -24,7 +24,7 @@ namespace Altevan.ImageObjects
         /// Every non-zero pixel of source gives one vector, its position relative to the image
         /// centre (size / 2 on each axis, so a 3x3 image has its origin at (1,1)).
         /// </summary>
-        internal unsafe void SetVectors(Syn_HitOrMiss which, Image source)
+        internal unsafe void SetVectors(HitOrMissTypes which, Image source)
         {
             List<NativeVector> found = new List<NativeVector>();
             int cx = source.SizeX / 2, cy = source.SizeY / 2, cz = source.SizeZ / 2, ct = source.SizeT / 2, cb = source.SizeB / 2;
@@ -52,7 +52,7 @@ namespace Altevan.ImageObjects
             }
         }
 
-        internal unsafe void SetVectors(Syn_HitOrMiss which, Vectors source)
+        internal unsafe void SetVectors(HitOrMissTypes which, Vectors source)
         {
             NativeVector[] vectors = new NativeVector[source.Count];
             fixed (NativeVector* p = vectors)
@@ -65,7 +65,7 @@ namespace Altevan.ImageObjects
             }
         }
 
-        internal unsafe int GetCount(Syn_HitOrMiss which)
+        internal unsafe int GetCount(HitOrMissTypes which)
         {
             return this.m_pObject->Count(which);
         }
@@ -73,7 +73,7 @@ namespace Altevan.ImageObjects
         /// <summary>
         /// Replaces the contents of vectors with copies of this element's hits or misses.
         /// </summary>
-        internal unsafe void GetVectors(Syn_HitOrMiss which, Vectors vectors)
+        internal unsafe void GetVectors(HitOrMissTypes which, Vectors vectors)
         {
             vectors.Clear();
             NativeVector* p = this.m_pObject->Vectors(which);
@@ -88,8 +88,8 @@ namespace Altevan.ImageObjects
         /// </summary>
         public unsafe void Reflect()
         {
-            this.m_pObject->Reflect(Syn_HitOrMiss.SYNSES_FILTER_HIT);
-            this.m_pObject->Reflect(Syn_HitOrMiss.SYNSES_FILTER_MISS);
+            this.m_pObject->Reflect(HitOrMissTypes.Hit);
+            this.m_pObject->Reflect(HitOrMissTypes.Miss);
         }
 
         /// <summary>
@@ -103,8 +103,8 @@ namespace Altevan.ImageObjects
         public unsafe void Copy(StructuringElement other)
         {
             ATL.CIOStructuringElement* source = other.m_pObject;
-            this.m_pObject->Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, source->Vectors(Syn_HitOrMiss.SYNSES_FILTER_HIT), source->Count(Syn_HitOrMiss.SYNSES_FILTER_HIT));
-            this.m_pObject->Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, source->Vectors(Syn_HitOrMiss.SYNSES_FILTER_MISS), source->Count(Syn_HitOrMiss.SYNSES_FILTER_MISS));
+            this.m_pObject->Set(HitOrMissTypes.Hit, source->Vectors(HitOrMissTypes.Hit), source->Count(HitOrMissTypes.Hit));
+            this.m_pObject->Set(HitOrMissTypes.Miss, source->Vectors(HitOrMissTypes.Miss), source->Count(HitOrMissTypes.Miss));
             GC.KeepAlive(other);
         }
 
@@ -113,15 +113,6 @@ namespace Altevan.ImageObjects
             ATL.CIOStructuringElement.Delete(this.m_pObject);
             this.m_pObject = null;
         }
-    }
-
-    /// <summary>
-    /// Which vector set of a structuring element (001's HitOrMissConstants: ioMiss 0, ioHit 1).
-    /// </summary>
-    internal enum Syn_HitOrMiss
-    {
-        SYNSES_FILTER_MISS = 0,
-        SYNSES_FILTER_HIT = 1
     }
 
     /// <summary>
@@ -166,25 +157,25 @@ namespace Altevan.ImageObjects
             {
                 if (p == null)
                     return;
-                p->Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, null, 0);
-                p->Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, null, 0);
+                p->Set(HitOrMissTypes.Hit, null, 0);
+                p->Set(HitOrMissTypes.Miss, null, 0);
                 Marshal.FreeHGlobal((IntPtr)p);
             }
 
-            internal int Count(Syn_HitOrMiss which)
+            internal int Count(HitOrMissTypes which)
             {
-                return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hitCount : m_missCount;
+                return which == HitOrMissTypes.Hit ? m_hitCount : m_missCount;
             }
 
-            internal NativeVector* Vectors(Syn_HitOrMiss which)
+            internal NativeVector* Vectors(HitOrMissTypes which)
             {
-                return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hits : m_misses;
+                return which == HitOrMissTypes.Hit ? m_hits : m_misses;
             }
 
             /// <summary>
             /// Replaces one set with a copy of count vectors (which may be this set's own).
             /// </summary>
-            internal void Set(Syn_HitOrMiss which, NativeVector* vectors, int count)
+            internal void Set(HitOrMissTypes which, NativeVector* vectors, int count)
             {
                 NativeVector* copy = null;
                 if (count > 0)
@@ -196,7 +187,7 @@ namespace Altevan.ImageObjects
                 NativeVector* old = Vectors(which);
                 if (old != null)
                     Marshal.FreeHGlobal((IntPtr)old);
-                if (which == Syn_HitOrMiss.SYNSES_FILTER_HIT)
+                if (which == HitOrMissTypes.Hit)
                 {
                     m_hits = copy;
                     m_hitCount = count;
@@ -208,7 +199,7 @@ namespace Altevan.ImageObjects
                 }
             }
 
-            internal void Reflect(Syn_HitOrMiss which)
+            internal void Reflect(HitOrMissTypes which)
             {
                 NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
@@ -235,7 +226,7 @@ namespace Altevan.ImageObjects
             /// Widens min and max to the set's vectors, component by component; while initialise is
             /// non-zero the first vector found sets both and initialise is cleared.
             /// </summary>
-            internal void ExtremeElements(ref NativeVector min, ref NativeVector max, Syn_HitOrMiss which, ref int initialise)
+            internal void ExtremeElements(ref NativeVector min, ref NativeVector max, HitOrMissTypes which, ref int initialise)
             {
                 NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
@@ -262,8 +253,8 @@ namespace Altevan.ImageObjects
             internal void put_AsStructuringElement(int kernel, ref StructuringElementKernels ses)
             {
                 CIOStructuringElement* source = ses.m_kernels + kernel;
-                Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, source->m_hits, source->m_hitCount);
-                Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, source->m_misses, source->m_missCount);
+                Set(HitOrMissTypes.Hit, source->m_hits, source->m_hitCount);
+                Set(HitOrMissTypes.Miss, source->m_misses, source->m_missCount);
             }
         }
     }

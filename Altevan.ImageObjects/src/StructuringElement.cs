@@ -16,27 +16,27 @@ namespace Altevan.ImageObjects
         {
             // Both the image and this object are kept alive until the native call has returned, so
             // a finalizer cannot free either while it is still in use.
-            this.SetVectors(Syn_HitOrMiss.SYNSES_FILTER_MISS, source);
+            this.SetVectors(HitOrMissTypes.Miss, source);
             GC.KeepAlive(source);
             GC.KeepAlive(this);
         }
 
         public void SetMisses(Vectors source)
         {
-            this.SetVectors(Syn_HitOrMiss.SYNSES_FILTER_MISS, source);
+            this.SetVectors(HitOrMissTypes.Miss, source);
             GC.KeepAlive(this);
         }
 
         public void SetHits(Image source)
         {
-            this.SetVectors(Syn_HitOrMiss.SYNSES_FILTER_HIT, source);
+            this.SetVectors(HitOrMissTypes.Hit, source);
             GC.KeepAlive(source);
             GC.KeepAlive(this);
         }
 
         public void SetHits(Vectors source)
         {
-            this.SetVectors(Syn_HitOrMiss.SYNSES_FILTER_HIT, source);
+            this.SetVectors(HitOrMissTypes.Hit, source);
             GC.KeepAlive(this);
         }
 
@@ -47,7 +47,7 @@ namespace Altevan.ImageObjects
         {
             get
             {
-                return ((this.GetCount(Syn_HitOrMiss.SYNSES_FILTER_MISS) == 0) && (this.GetCount(Syn_HitOrMiss.SYNSES_FILTER_HIT) == 0));
+                return ((this.GetCount(HitOrMissTypes.Miss) == 0) && (this.GetCount(HitOrMissTypes.Hit) == 0));
             }
         }
 
@@ -64,12 +64,12 @@ namespace Altevan.ImageObjects
 
         internal void GetMisses(Vectors vectors)
         {
-            this.GetVectors(Syn_HitOrMiss.SYNSES_FILTER_MISS, vectors);
+            this.GetVectors(HitOrMissTypes.Miss, vectors);
         }
 
         internal void GetHits(Vectors vectors)
         {
-            this.GetVectors(Syn_HitOrMiss.SYNSES_FILTER_HIT, vectors);
+            this.GetVectors(HitOrMissTypes.Hit, vectors);
         }
 
         /// <summary>
@@ -78,8 +78,8 @@ namespace Altevan.ImageObjects
         /// </summary>
         unsafe internal void GetExtent(NativeVector* min, NativeVector* max, int* initialise)
         {
-            this.m_pObject->ExtremeElements(ref *min, ref *max, Syn_HitOrMiss.SYNSES_FILTER_HIT, ref *initialise);
-            this.m_pObject->ExtremeElements(ref *min, ref *max, Syn_HitOrMiss.SYNSES_FILTER_MISS, ref *initialise);
+            this.m_pObject->ExtremeElements(ref *min, ref *max, HitOrMissTypes.Hit, ref *initialise);
+            this.m_pObject->ExtremeElements(ref *min, ref *max, HitOrMissTypes.Miss, ref *initialise);
         }
 
         /// <summary>

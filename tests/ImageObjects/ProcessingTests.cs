@@ -227,7 +227,7 @@ public class ProcessingTests
 		Vectors hits = new Vectors(), misses = new Vectors();
 		se.GetHits(hits);
 		Assert.Equal("0,0 1,0", Text(hits));
-		Assert.Equal(3, se.GetCount(Syn_HitOrMiss.SYNSES_FILTER_MISS));
+		Assert.Equal(3, se.GetCount(HitOrMissTypes.Miss));
 
 		StructuringElementSequence sequence = new StructuringElementSequence { se, new StructuringElement() };
 		sequence[1].SetHits(new Vectors { new Vector(0, 2) });
