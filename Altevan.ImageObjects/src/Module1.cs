@@ -31,7 +31,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				System.Drawing.Point current = enumerator.Current;
-				Module1.ata((fz*)filler, current.X, current.Y);
+				Module1.AddVertex((ScanConverter*)filler, current.X, current.Y);
 			}
 		}
 		finally
@@ -42,12 +42,12 @@ unsafe internal partial class Module1
 			}
 		}
 		// The Patch is reached through the GCHandle in m_patch. It is cleared only after
-		// every vertex has gone to ata and before atb runs. An empty polygon still clears it and
-		// calls atb.
+		// every vertex has gone to AddVertex and before ScanConvert runs. An empty polygon still
+		// clears it and calls ScanConvert.
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		Module1.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<PointF> polygon)
 	{
@@ -61,7 +61,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				PointF current = enumerator.Current;
-				Module1.ata((fz*)filler, current.X, current.Y);
+				Module1.AddVertex((ScanConverter*)filler, current.X, current.Y);
 			}
 		}
 		finally
@@ -74,7 +74,7 @@ unsafe internal partial class Module1
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		Module1.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<Altevan.ImageObjects.Point> polygon)
 	{
@@ -88,7 +88,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				Altevan.ImageObjects.Point current = enumerator.Current;
-				Module1.ata((fz*)filler, current.x, current.y);
+				Module1.AddVertex((ScanConverter*)filler, current.x, current.y);
 			}
 		}
 		finally
@@ -101,7 +101,7 @@ unsafe internal partial class Module1
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		Module1.ScanConvert((ScanConverter*)filler);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AddFillSpan(Filler *filler, float x1, float x2, int y)
@@ -118,7 +118,7 @@ unsafe internal partial class Module1
 	/// <summary>
 	/// Adds a vertex to the polygon that the scan converter collects.
 	/// </summary>
-	internal unsafe static void ata(fz *converter, float x, float y)
+	internal unsafe static void AddVertex(ScanConverter *converter, float x, float y)
 	{
 		((List<PointF>)GCHandle.FromIntPtr(converter->m_vertices).Target).Add(new PointF(x, y));
 	}
@@ -129,7 +129,7 @@ unsafe internal partial class Module1
 	/// every point of the outline on that row, so the outline belongs to the polygon. Each row's
 	/// spans are joined where they overlap and handed in increasing x to AddFillSpan.
 	/// </summary>
-	internal unsafe static void atb(fz *converter)
+	internal unsafe static void ScanConvert(ScanConverter *converter)
 	{
 		List<PointF> vertices = (List<PointF>)GCHandle.FromIntPtr(converter->m_vertices).Target;
 		Filler* filler = (Filler*)converter;
