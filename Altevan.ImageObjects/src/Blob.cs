@@ -948,9 +948,9 @@ namespace Altevan.ImageObjects
             get
             {
                 NeedSpatialData();
-                // Module1.DiagonalScale converts a difference in x plus y into a distance along
+                // NativeFunctions.DiagonalScale converts a difference in x plus y into a distance along
                 // the diagonal.
-                return (m_blobExtension.m_maxXplusY - m_blobExtension.m_minXplusY) * Module1.DiagonalScale + 1.0f;
+                return (m_blobExtension.m_maxXplusY - m_blobExtension.m_minXplusY) * NativeFunctions.DiagonalScale + 1.0f;
             }
         }
         public float FeretXY45
@@ -959,7 +959,7 @@ namespace Altevan.ImageObjects
             get
             {
                 NeedSpatialData();
-                return (m_blobExtension.m_maxXminusY - m_blobExtension.m_minXminusY) * Module1.DiagonalScale + 1.0f;
+                return (m_blobExtension.m_maxXminusY - m_blobExtension.m_minXminusY) * NativeFunctions.DiagonalScale + 1.0f;
             }
         }
         public Point CentreOfMass

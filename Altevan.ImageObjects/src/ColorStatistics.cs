@@ -1,4 +1,4 @@
-using std = Altevan.ImageObjects.Module1;
+using std = Altevan.ImageObjects.NativeFunctions;
 
 using System;
 

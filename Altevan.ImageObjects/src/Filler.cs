@@ -1,6 +1,6 @@
 // The native polygon scan converter (ScanConverter) and its Patch-filling form (Filler) that
-// Module1's polygon filler drives. ScanConverter keeps the vertices that Module1.AddVertex collects
-// for Module1.ScanConvert; Filler adds the Patch that Module1.AddFillSpan writes the spans into.
+// NativeFunctions.FillPolygon drives. ScanConverter keeps the vertices that AddVertex collects
+// for ScanConvert; Filler adds the Patch that AddFillSpan writes the spans into.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

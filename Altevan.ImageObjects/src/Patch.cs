@@ -1390,14 +1390,14 @@ namespace Altevan.ImageObjects
 		}
 
 		/// <summary>
-		/// Replaces this Patch with the polygon, scan-converted by Module1's polygon filler.
+		/// Replaces this Patch with the polygon, scan-converted by NativeFunctions.FillPolygon.
 		/// </summary>
 		private unsafe void FromPolygon(IEnumerable<Point> polygon)
 		{
 			Filler filler = new Filler(this);
 			try
 			{
-				Module1.FillPolygon(&filler, polygon);
+				NativeFunctions.FillPolygon(&filler, polygon);
 			}
 			finally
 			{
@@ -1410,7 +1410,7 @@ namespace Altevan.ImageObjects
 			Filler filler = new Filler(this);
 			try
 			{
-				Module1.FillPolygon(&filler, polygon);
+				NativeFunctions.FillPolygon(&filler, polygon);
 			}
 			finally
 			{
@@ -1423,7 +1423,7 @@ namespace Altevan.ImageObjects
 			Filler filler = new Filler(this);
 			try
 			{
-				Module1.FillPolygon(&filler, polygon);
+				NativeFunctions.FillPolygon(&filler, polygon);
 			}
 			finally
 			{

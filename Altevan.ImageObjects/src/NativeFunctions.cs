@@ -5,7 +5,7 @@ using PointF = System.Drawing.PointF;
 
 namespace Altevan.ImageObjects
 {
-unsafe internal partial class Module1
+unsafe internal partial class NativeFunctions
 {
 	/// <summary>
 	/// 1/sqrt(2): converts a difference in x plus y (or x minus y) into a distance along the
@@ -31,7 +31,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				System.Drawing.Point current = enumerator.Current;
-				Module1.AddVertex((ScanConverter*)filler, current.X, current.Y);
+				NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 			}
 		}
 		finally
@@ -47,7 +47,7 @@ unsafe internal partial class Module1
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.ScanConvert((ScanConverter*)filler);
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<PointF> polygon)
 	{
@@ -61,7 +61,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				PointF current = enumerator.Current;
-				Module1.AddVertex((ScanConverter*)filler, current.X, current.Y);
+				NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 			}
 		}
 		finally
@@ -74,7 +74,7 @@ unsafe internal partial class Module1
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.ScanConvert((ScanConverter*)filler);
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<Altevan.ImageObjects.Point> polygon)
 	{
@@ -88,7 +88,7 @@ unsafe internal partial class Module1
 			while (enumerator.MoveNext())
 			{
 				Altevan.ImageObjects.Point current = enumerator.Current;
-				Module1.AddVertex((ScanConverter*)filler, current.x, current.y);
+				NativeFunctions.AddVertex((ScanConverter*)filler, current.x, current.y);
 			}
 		}
 		finally
@@ -101,7 +101,7 @@ unsafe internal partial class Module1
 		IntPtr intPtr = filler->m_patch;
 		GCHandle gchandle = (GCHandle)intPtr;
 		((Patch)gchandle.Target).Clear();
-		Module1.ScanConvert((ScanConverter*)filler);
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AddFillSpan(Filler *filler, float x1, float x2, int y)
@@ -151,7 +151,7 @@ unsafe internal partial class Module1
 		int yLast = (int)Math.Floor(maxY);
 		for (int y = (int)Math.Ceiling(minY); y <= yLast; ++y)
 		{
-			Module1.BeginFillRow(filler, y);
+			NativeFunctions.BeginFillRow(filler, y);
 			crossings.Clear();
 			spans.Clear();
 			for (int i = 0; i < count; ++i)
@@ -192,10 +192,10 @@ unsafe internal partial class Module1
 				{
 					right = Math.Max(right, spans[k].Y);
 				}
-				Module1.AddFillSpan(filler, left, right, y);
+				NativeFunctions.AddFillSpan(filler, left, right, y);
 			}
 		}
-		Module1.EndFill(filler);
+		NativeFunctions.EndFill(filler);
 	}
 }
 }

@@ -3,7 +3,7 @@ namespace Altevan.ImageObjects
     /// <summary>
     /// The native vectors of doubles that ColorStatistics.Set reads (alias std).
     /// </summary>
-    unsafe internal partial class Module1
+    unsafe internal partial class NativeFunctions
     {
         /// <summary>
         /// A vector of doubles laid out as the native one: first, last and end of storage.
