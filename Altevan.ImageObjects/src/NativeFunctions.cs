@@ -44,9 +44,7 @@ unsafe internal partial class NativeFunctions
 		// The Patch is reached through the GCHandle in m_patch. It is cleared only after
 		// every vertex has gone to AddVertex and before ScanConvert runs. An empty polygon still
 		// clears it and calls ScanConvert.
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
 		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<PointF> polygon)
@@ -71,9 +69,7 @@ unsafe internal partial class NativeFunctions
 				enumerator.Dispose();
 			}
 		}
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
 		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<Altevan.ImageObjects.Point> polygon)
@@ -98,21 +94,16 @@ unsafe internal partial class NativeFunctions
 				enumerator.Dispose();
 			}
 		}
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
 		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AddFillSpan(Filler *filler, float x1, float x2, int y)
 	{
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		float left;
-		float right = (float)Math.Floor((double)(x2 + 0.5f));
+		float right = (float)Math.Floor(x2 + 0.5f);
 		// Both ends round half up: 2.5 gives 3 and -2.5 gives -2. The result is always true.
-		left = (float)Math.Floor((double)(x1 + 0.5f));
-		((Patch)gchandle.Target).AddContinueChord(y, (int)((double)left), (int)((double)right));
+		float left = (float)Math.Floor(x1 + 0.5f);
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).AddContinueChord(y, (int)left, (int)right);
 		return true;
 	}
 	/// <summary>
