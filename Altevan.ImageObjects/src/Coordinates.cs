@@ -13,21 +13,11 @@ namespace Altevan.ImageObjects
 		{
 			// Each field is read from other before it is written here, so passing this object as
 			// other leaves its values unchanged.
-			float x;
-			float y;
-			float z;
-			float t;
-			float b;
-		    x = other.m_x;
-			this.m_x = x;
-			y = other.m_y;
-			this.m_y = y;
-			z = other.m_z;
-			this.m_z = z;
-			t = other.m_t;
-			this.m_t = t;
-			b = other.m_b;
-			this.m_b = b;
+			this.m_x = other.m_x;
+			this.m_y = other.m_y;
+			this.m_z = other.m_z;
+			this.m_t = other.m_t;
+			this.m_b = other.m_b;
 		}
 		
 		/// <summary>Constructs from floating-point coordinates.</summary>
@@ -200,29 +190,9 @@ namespace Altevan.ImageObjects
 		{
 			// Theta and beta are treated as ordinary axes, with no angular wrap-around; for
 			// example (0,0) to (3,4) gives 5.
-			float t;
-			t = this.m_x - other.m_x;
-			t = t * t;
-			float v1;
-			float v2;
-			v1 = this.m_y - other.m_y;
-			v2 = v1 * v1;
-			t = v2 + t;
-			float v1h;
-			float v2h;
-			v1h = this.m_z - other.m_z;
-			v2h = v1h * v1h;
-			t = v2h + t;
-			float v1m;
-			float v2m;
-			v1m = this.m_t - other.m_t;
-			v2m = v1m * v1m;
-			t = v2m + t;
-			float v1r;
-			float v2r;
-			v1r = this.m_b - other.m_b;
-			v2r = v1r * v1r;
-			t = v2r + t;
+			float dx = this.m_x - other.m_x, dy = this.m_y - other.m_y, dz = this.m_z - other.m_z;
+			float dt = this.m_t - other.m_t, db = this.m_b - other.m_b;
+			float t = dx * dx + dy * dy + dz * dz + dt * dt + db * db;
 			// The sum is formed in float and only the square root is taken in double, so very
 			// large differences can overflow to infinity before the root.
 			return ((float)System.Math.Sqrt((double)t));
