@@ -107,19 +107,18 @@ namespace Altevan.ImageObjects
             {
                 // Axes is narrowed to a short and used directly as an index into the five-entry
                 // size array, so only values 0 to 4 are accepted.
-                short num = (short) orient;
-                if ((num >= 0) && (num <= 4))
+                short axis = (short) orient;
+                if ((axis >= 0) && (axis <= 4))
                 {
                     if (this.EnsureFileValuesCurrent())
                     {
-                        return this.m_pFileValues->size[num];
+                        return this.m_pFileValues->size[axis];
                     }
                     // A valid axis whose values cannot be refreshed reports a size of 0 rather
                     // than throwing.
                     return 0;
                 }
-                ArgumentOutOfRangeException exception = new ArgumentOutOfRangeException("orient", "Must be one of X, Y, Z, T or B");
-                throw exception;
+                throw new ArgumentOutOfRangeException("orient", "Must be one of X, Y, Z, T or B");
             }
         }
 
@@ -205,7 +204,7 @@ namespace Altevan.ImageObjects
         private FileType TypeForExtension(FileTypes availableTypes)
         {
             string name;
-            int num;
+            int dot;
             FileType type = this.m_fileType;
             if (type != null)
             {
@@ -218,11 +217,11 @@ namespace Altevan.ImageObjects
             }
             // Only the text after the last dot counts, so "scan.tar.tif" looks up "tif"; a name
             // ending in a dot looks up an empty string, and a name with no dot gives null.
-            num = name.LastIndexOf('.');
-            if (num >= 0)
+            dot = name.LastIndexOf('.');
+            if (dot >= 0)
             {
-                string str2 = name.Substring(num + 1);
-                return availableTypes[str2];
+                string extension = name.Substring(dot + 1);
+                return availableTypes[extension];
             }
             return null;
         }

@@ -238,11 +238,11 @@ namespace Altevan.ImageObjects
         /// Copies the delegate into a local first, so that a handler removed on another thread
         /// between the null check and the call cannot cause a null invocation.
         /// </summary>
-        protected void raise_OnImageChange(Image value0, ImageChangeEvents value1)
+        protected void raise_OnImageChange(Image sender, ImageChangeEvents e)
         {
             ImageChangeEventHandler ev = OnImageChangeEvent;
             if (null != ev)
-                ev(value0, value1);
+                ev(sender, e);
         }
 
         /// <summary>

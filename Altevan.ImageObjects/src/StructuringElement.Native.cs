@@ -59,7 +59,7 @@ namespace Altevan.ImageObjects
             {
                 for (int i = 0; i < vectors.Length; i++)
                 {
-                    source[i].op_Implicit(p + i);
+                    source[i].CopyTo(p + i);
                 }
                 this.m_pObject->Set(which, p, vectors.Length);
             }

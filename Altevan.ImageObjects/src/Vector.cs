@@ -47,7 +47,7 @@ namespace Altevan.ImageObjects
         /// Zeroes the target and then adds each component, so the native vector ends up holding
         /// exactly this vector's values; the same pointer is returned, which allows chaining.
         /// </summary>
-        unsafe internal NativeVector* op_Implicit(NativeVector* pt)
+        unsafe internal NativeVector* CopyTo(NativeVector* pt)
         {
             pt->x = 0;
             pt->y = 0;
