@@ -252,7 +252,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void NotifyImageChange(int extras)
         {
-            if (extras == 0)
+            if (extras == (int)ImageChangeEvents.SizeChanged)
             {
                 uint size = UnmanagedSizeInBytes();
                 uint previous = m_unmanagedSize;
@@ -438,13 +438,11 @@ namespace Altevan.ImageObjects
             Point p = new Point(x, y, z, t, 0);
             set_Pixel(p, v);
             GC.KeepAlive(this);
-            GC.KeepAlive(this);
         }
         public void set_Pixel(int x, int y, int z, double v)
         {
             Point p = new Point(x, y, z, 0, 0);
             set_Pixel(p, v);
-            GC.KeepAlive(this);
             GC.KeepAlive(this);
         }
         public void set_Pixel(int x, int y, double v)
@@ -452,13 +450,11 @@ namespace Altevan.ImageObjects
             Point p = new Point(x, y, 0, 0, 0);
             set_Pixel(p, v);
             GC.KeepAlive(this);
-            GC.KeepAlive(this);
         }
         public void set_Pixel(int x, double v)
         {
             Point p = new Point(x, 0, 0, 0, 0);
             set_Pixel(p, v);
-            GC.KeepAlive(this);
             GC.KeepAlive(this);
         }
         public double get_Item(Point position)
@@ -488,7 +484,7 @@ namespace Altevan.ImageObjects
         public void DrawBlob(Blob blob)
         {
             blob.Draw(this, 1.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
 
         public void DrawPatch(Patch patch, float value)
@@ -499,7 +495,7 @@ namespace Altevan.ImageObjects
         public void DrawPatch(Patch patch)
         {
             patch.Draw(this, 1.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
         /// <summary>
         /// Does nothing when the image has not been created. Each blob is drawn with a value one
@@ -530,7 +526,7 @@ namespace Altevan.ImageObjects
         public void DrawBlobs(Blobs blobs)
         {
             DrawBlobs(blobs, 1.0f, 0.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
         /// <summary>
         /// Gives each blob its own label: 1 for the first, 2 for the second, and so on in the order
