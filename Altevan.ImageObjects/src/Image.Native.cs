@@ -6,23 +6,6 @@ using System.Runtime.InteropServices;
 namespace Altevan.ImageObjects
 {
     /// <summary>
-    /// The C runtime's operator new and delete.
-    /// </summary>
-    internal static unsafe class MSVCR90_0
-    {
-        public static void* operatornew(uint size)
-        {
-            return (void*)Marshal.AllocHGlobal((IntPtr)size);
-        }
-
-        public static void delete(void* p)
-        {
-            if (null != p)
-                Marshal.FreeHGlobal((IntPtr)p);
-        }
-    }
-
-    /// <summary>
     /// Interface pointees: each starts with its interface table.
     /// </summary>
     internal unsafe struct IUnknown
@@ -125,7 +108,7 @@ namespace Altevan.ImageObjects
         {
             m_count = count;
             m_width = width;
-            m_data = (float*)MSVCR90_0.operatornew((uint)(count * width * sizeof(float)));
+            m_data = (float*)NativeMethods.New((uint)(count * width * sizeof(float)));
             fixed (LineOfFloats* self = &this)
                 return self;
         }
@@ -140,7 +123,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void Clear()
         {
-            MSVCR90_0.delete(m_data);
+            NativeMethods.Delete(m_data);
             m_data = null;
         }
     }
@@ -168,7 +151,7 @@ namespace Altevan.ImageObjects.ATL
 
         public static CIOImage* New()
         {
-            CIOImage* p = (CIOImage*)MSVCR90_0.operatornew((uint)sizeof(CIOImage));
+            CIOImage* p = (CIOImage*)NativeMethods.New((uint)sizeof(CIOImage));
             *p = default(CIOImage);
             p->m_Unk.lpVtbl = (void*)s_vtbl;
             return p;
@@ -180,7 +163,7 @@ namespace Altevan.ImageObjects.ATL
             {
                 m_image.Free();
                 fixed (CIOImage* self = &this)
-                    MSVCR90_0.delete(self);
+                    NativeMethods.Delete(self);
             }
         }
     }

@@ -56,7 +56,7 @@ namespace Altevan.ImageObjects
         {
             Initialize();
             ATL.CIOImage* pImage = ATL.CIOImage.New();
-            CIOImageWrapper* pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper));
+            CIOImageWrapper* pGCer = (CIOImageWrapper*)NativeMethods.New((uint)sizeof(CIOImageWrapper));
             m_pObject = pGCer->CIOImageWrapperFromCIOImage(this, pImage);
             pImage->m_pImage = m_pObject;
         }

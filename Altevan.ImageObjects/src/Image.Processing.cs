@@ -428,7 +428,7 @@ namespace Altevan.ImageObjects
             for (int i = 0; i < count; i++)
                 values[i] = *line->ElementAt(i);
             line->Clear();
-            MSVCR90_0.delete(line);
+            NativeMethods.Delete(line);
             return values;
         }
         #endregion

@@ -66,7 +66,7 @@ namespace Altevan.ImageObjects
             CIOImageWrapper* pObject;
             // Native storage for the wrapper. If the constructor call throws, the
             // finally block frees that storage so it does not leak.
-            CIOImageWrapper* pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
+            CIOImageWrapper* pGCer = (CIOImageWrapper*)NativeMethods.New((uint)sizeof(CIOImageWrapper));
             bool constructed = false;
             try
             {
@@ -79,7 +79,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(pGCer); // this is the delete operator
+                    NativeMethods.Delete(pGCer);
             }
             m_pObject = pObject;
             // Back pointer from the native image to its managed wrapper. While it is set,
@@ -104,7 +104,7 @@ namespace Altevan.ImageObjects
                 pCIOImage = (ATL.CIOImage*)((byte*)imageToWrap - sizeof(DIOImage));
             else
                 pCIOImage = null;
-            pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
+            pGCer = (CIOImageWrapper*)NativeMethods.New((uint)sizeof(CIOImageWrapper));
             bool constructed = false;
             try
             {
@@ -117,7 +117,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(pGCer); // this is the delete operator
+                    NativeMethods.Delete(pGCer);
             }
             m_pObject = pObject;
         }
@@ -218,7 +218,7 @@ namespace Altevan.ImageObjects
                     {
                         // The wrapper is cleared before it is deleted.
                         delPtr->Clear();
-                        MSVCR90_0.delete(delPtr); // this is the delete operator
+                        NativeMethods.Delete(delPtr);
                     }
                     m_pObject = null;
                 }
@@ -726,7 +726,7 @@ namespace Altevan.ImageObjects
             LineOfFloats* thelof;
             // Native storage for a line of floats. If its constructor throws, the
             // storage is freed in the finally block.
-            LineOfFloats* storage = (LineOfFloats*)MSVCR90_0.operatornew((uint)sizeof(LineOfFloats)); // this is the new operator
+            LineOfFloats* storage = (LineOfFloats*)NativeMethods.New((uint)sizeof(LineOfFloats));
             bool constructed = false;
             try
             {
@@ -739,7 +739,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(storage); // this is the delete operator
+                    NativeMethods.Delete(storage);
             }
             if (null != thelof)
             {
