@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-//The FileType class holds the extension and decode group (DLL) name
+//The FileType class holds the description and the extensions
 //for a file type. The FileTypes class lets you find the entry that
 //matches an extension.
 

@@ -51,7 +51,7 @@ namespace Altevan.ImageObjects
     }
 
     /// <summary>
-    /// Pointee of Histogram.COMObject, the native interface (not 001's managed one).
+    /// Pointee of Histogram.COMObject, the native interface (not Altevan.IOLib's managed one).
     /// </summary>
     internal struct IIOHistogram
     {

@@ -1,4 +1,4 @@
-// Native layer of Image, written in C#: the native image library is not part of this code base.
+// Native layer of Image.
 // Small structs in native memory (Marshal.AllocHGlobal / FreeHGlobal) with only the members Image uses.
 using System;
 using System.Runtime.InteropServices;

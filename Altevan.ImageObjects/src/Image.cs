@@ -468,7 +468,7 @@ namespace Altevan.ImageObjects
 
         /// <summary>
         /// Each size is read through the per-axis indexer; an axis the image does not use is
-        /// presumably reported as 1 by the native side.
+        /// 1, and every size is 0 while the image is not created.
         /// </summary>
         public int SizeX { get { return this[Axes.X]; } }
         public int SizeY { get { return this[Axes.Y]; } }

@@ -1,6 +1,6 @@
 namespace Altevan.ImageObjects
 {
-    /// <summary>A 2D point.</summary>
+    /// <summary>A 5D point.</summary>
     public partial class Point : Coordinates
     {
         /// <summary>Create a 5D point from a NativePoint.</summary>

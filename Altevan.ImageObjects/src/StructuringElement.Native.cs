@@ -126,7 +126,7 @@ namespace Altevan.ImageObjects
     }
 
     /// <summary>
-    /// Pointee of StructuringElement.COMObject, the native interface (not 001's managed one).
+    /// Pointee of StructuringElement.COMObject, the native interface (not Altevan.IOLib's managed one).
     /// </summary>
     internal struct IIOStructuringElement
     {
