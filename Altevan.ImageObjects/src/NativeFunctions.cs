@@ -25,21 +25,9 @@ unsafe internal partial class NativeFunctions
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<System.Drawing.Point> enumerator = polygon.GetEnumerator();
-		try
+		foreach (System.Drawing.Point current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				System.Drawing.Point current = enumerator.Current;
-				NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
-			}
-		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 		}
 		// The Patch is reached through the GCHandle in m_patch. It is cleared only after
 		// every vertex has gone to AddVertex and before ScanConvert runs. An empty polygon still
@@ -53,21 +41,9 @@ unsafe internal partial class NativeFunctions
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<PointF> enumerator = polygon.GetEnumerator();
-		try
+		foreach (PointF current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				PointF current = enumerator.Current;
-				NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
-			}
-		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 		}
 		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
 		NativeFunctions.ScanConvert((ScanConverter*)filler);
@@ -78,21 +54,9 @@ unsafe internal partial class NativeFunctions
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<Altevan.ImageObjects.Point> enumerator = polygon.GetEnumerator();
-		try
+		foreach (Altevan.ImageObjects.Point current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				Altevan.ImageObjects.Point current = enumerator.Current;
-				NativeFunctions.AddVertex((ScanConverter*)filler, current.x, current.y);
-			}
-		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.x, current.y);
 		}
 		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
 		NativeFunctions.ScanConvert((ScanConverter*)filler);
