@@ -38,10 +38,10 @@ namespace Altevan.ImageObjects
         [System.Security.Permissions.SecurityPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.SerializationFormatter)]
         public virtual void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
-            info.AddValue("ColorStatisticsSerializationVersion", (System.Int32)0);
+            info.AddValue("ColorStatisticsSerializationVersion", 0);
 
             info.AddValue("NumberOfBands", NumberOfBands);
-            info.AddValue("Area", (System.Int32)Area);
+            info.AddValue("Area", Area);
             // Only the upper triangle of the covariance matrix is stored. Copy and Set keep the
             // matrix symmetric, so the lower triangle can be rebuilt from it.
             List<float> minimumValues = new List<float>();
@@ -148,17 +148,11 @@ namespace Altevan.ImageObjects
 
         internal unsafe IIOColorStatistics* COMObject()
         {
-            if (this == null) return (IIOColorStatistics*)0;
             ATL.ColorStatisticsObject* pObject = m_pObject;
-            System.IntPtr ptr;
-            if (pObject != null)
-            {
-                // The interface pointer sits one pointer (the vtable) into the native object. This
-                // offset assumes that object's layout.
-                ptr = (System.IntPtr)((byte*)pObject + System.IntPtr.Size);
-            }
-            else ptr = ((System.IntPtr)0);
-            return (IIOColorStatistics*)ptr;
+            if (pObject == null) return null;
+            // The interface pointer sits one pointer (the vtable) into the native object. This
+            // offset assumes that object's layout.
+            return (IIOColorStatistics*)((byte*)pObject + System.IntPtr.Size);
         }
 
         private unsafe void Set(int bands, int count, std.DoubleVector* mean, std.DoubleMatrix* sumD2, std.DoubleVector* mini, std.DoubleVector* maxi)

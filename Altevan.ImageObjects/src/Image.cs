@@ -652,7 +652,7 @@ namespace Altevan.ImageObjects
                 if (null != wrap)
                 {
                     *temporary = false;
-                    Image image = (Image)(((System.Runtime.InteropServices.GCHandle*)&wrap->m_this)->Target);
+                    Image image = (Image)wrap->m_this.Target;
                     return image;
                 }
                 else
@@ -680,7 +680,7 @@ namespace Altevan.ImageObjects
                     temporary = false;
                     // The native wrapper keeps a GCHandle to its managed Image; its Target is the
                     // existing instance.
-                    Image image = (Image)(((System.Runtime.InteropServices.GCHandle*)&wrap->m_this)->Target);
+                    Image image = (Image)wrap->m_this.Target;
                     return image;
                 }
                 else
