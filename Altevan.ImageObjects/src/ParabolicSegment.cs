@@ -109,7 +109,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         public static void CompareParabolaToStack (ParabolicSegment[] stack, ref int index, int x, uint distanceAtX, int stopX)
         {
-            int newIndex, index1, ie, a;
+            int ie;
             ParabolicSegment p;
 
             p.m_origin = x;
@@ -119,22 +119,19 @@ namespace Altevan.ImageObjects
             {
                 do
                 {
-                    newIndex = index;
-                    if (!stack[newIndex].Dominates(ref p))
+                    if (!stack[index].Dominates(ref p))
                     {
                         break;
                     }
-                    index = newIndex - 1;
+                    index = index - 1;
                 } while (index > 0);
             }
-            index1 = index;
-            ie = p.Intersection(ref stack[index1]) - 1;
+            ie = p.Intersection(ref stack[index]) - 1;
             if (ie > stopX)
             {
-                a = index1 + 1;
-                index = a;
+                index = index + 1;
                 p.m_endOfDominance = ie;
-                stack[a] = p;
+                stack[index] = p;
             }
         }
 
