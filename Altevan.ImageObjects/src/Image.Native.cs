@@ -1,27 +1,10 @@
-// Native layer of Image, written in C#: the native image library is not part of this code base.
+// Native layer of Image.
 // Small structs in native memory (Marshal.AllocHGlobal / FreeHGlobal) with only the members Image uses.
 using System;
 using System.Runtime.InteropServices;
 
 namespace Altevan.ImageObjects
 {
-    /// <summary>
-    /// The C runtime's operator new and delete.
-    /// </summary>
-    internal static unsafe class MSVCR90_0
-    {
-        public static void* operatornew(uint size)
-        {
-            return (void*)Marshal.AllocHGlobal((IntPtr)size);
-        }
-
-        public static void delete(void* p)
-        {
-            if (null != p)
-                Marshal.FreeHGlobal((IntPtr)p);
-        }
-    }
-
     /// <summary>
     /// Interface pointees: each starts with its interface table.
     /// </summary>
@@ -115,18 +98,18 @@ namespace Altevan.ImageObjects
     /// <summary>
     /// A native line of floats: count elements of width floats each.
     /// </summary>
-    internal unsafe struct Syn_LineOfFloats
+    internal unsafe struct LineOfFloats
     {
         public int m_count;
         public int m_width;
         public float* m_data;
 
-        public Syn_LineOfFloats* Syn_LineOfFloatsFromCount(int count, int width)
+        public LineOfFloats* LineOfFloatsFromCount(int count, int width)
         {
             m_count = count;
             m_width = width;
-            m_data = (float*)MSVCR90_0.operatornew((uint)(count * width * sizeof(float)));
-            fixed (Syn_LineOfFloats* self = &this)
+            m_data = (float*)NativeMethods.New((uint)(count * width * sizeof(float)));
+            fixed (LineOfFloats* self = &this)
                 return self;
         }
 
@@ -140,7 +123,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void Clear()
         {
-            MSVCR90_0.delete(m_data);
+            NativeMethods.Delete(m_data);
             m_data = null;
         }
     }
@@ -168,7 +151,7 @@ namespace Altevan.ImageObjects.ATL
 
         public static CIOImage* New()
         {
-            CIOImage* p = (CIOImage*)MSVCR90_0.operatornew((uint)sizeof(CIOImage));
+            CIOImage* p = (CIOImage*)NativeMethods.New((uint)sizeof(CIOImage));
             *p = default(CIOImage);
             p->m_Unk.lpVtbl = (void*)s_vtbl;
             return p;
@@ -180,7 +163,7 @@ namespace Altevan.ImageObjects.ATL
             {
                 m_image.Free();
                 fixed (CIOImage* self = &this)
-                    MSVCR90_0.delete(self);
+                    NativeMethods.Delete(self);
             }
         }
     }

@@ -421,14 +421,14 @@ namespace Altevan.ImageObjects
         /// </summary>
         private static float[] FloatsOf(List<float> list, int count, string paramName)
         {
-            Syn_LineOfFloats* line = NewLineOfFloats(list, (uint)count, paramName);
+            LineOfFloats* line = NewLineOfFloats(list, (uint)count, paramName);
             if (null == line)
                 return null;
             float[] values = new float[count];
             for (int i = 0; i < count; i++)
                 values[i] = *line->ElementAt(i);
             line->Clear();
-            MSVCR90_0.delete(line);
+            NativeMethods.Delete(line);
             return values;
         }
         #endregion

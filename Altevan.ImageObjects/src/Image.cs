@@ -66,7 +66,7 @@ namespace Altevan.ImageObjects
             CIOImageWrapper* pObject;
             // Native storage for the wrapper. If the constructor call throws, the
             // finally block frees that storage so it does not leak.
-            CIOImageWrapper* pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
+            CIOImageWrapper* pGCer = (CIOImageWrapper*)NativeMethods.New((uint)sizeof(CIOImageWrapper));
             bool constructed = false;
             try
             {
@@ -79,7 +79,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(pGCer); // this is the delete operator
+                    NativeMethods.Delete(pGCer);
             }
             m_pObject = pObject;
             // Back pointer from the native image to its managed wrapper. While it is set,
@@ -104,7 +104,7 @@ namespace Altevan.ImageObjects
                 pCIOImage = (ATL.CIOImage*)((byte*)imageToWrap - sizeof(DIOImage));
             else
                 pCIOImage = null;
-            pGCer = (CIOImageWrapper*)MSVCR90_0.operatornew((uint)sizeof(CIOImageWrapper)); // this is the new operator
+            pGCer = (CIOImageWrapper*)NativeMethods.New((uint)sizeof(CIOImageWrapper));
             bool constructed = false;
             try
             {
@@ -117,7 +117,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(pGCer); // this is the delete operator
+                    NativeMethods.Delete(pGCer);
             }
             m_pObject = pObject;
         }
@@ -218,7 +218,7 @@ namespace Altevan.ImageObjects
                     {
                         // The wrapper is cleared before it is deleted.
                         delPtr->Clear();
-                        MSVCR90_0.delete(delPtr); // this is the delete operator
+                        NativeMethods.Delete(delPtr);
                     }
                     m_pObject = null;
                 }
@@ -238,11 +238,11 @@ namespace Altevan.ImageObjects
         /// Copies the delegate into a local first, so that a handler removed on another thread
         /// between the null check and the call cannot cause a null invocation.
         /// </summary>
-        protected void raise_OnImageChange(Image value0, ImageChangeEvents value1)
+        protected void raise_OnImageChange(Image sender, ImageChangeEvents e)
         {
             ImageChangeEventHandler ev = OnImageChangeEvent;
             if (null != ev)
-                ev(value0, value1);
+                ev(sender, e);
         }
 
         /// <summary>
@@ -252,7 +252,7 @@ namespace Altevan.ImageObjects
         /// </summary>
         public void NotifyImageChange(int extras)
         {
-            if (extras == 0)
+            if (extras == (int)ImageChangeEvents.SizeChanged)
             {
                 uint size = UnmanagedSizeInBytes();
                 uint previous = m_unmanagedSize;
@@ -438,13 +438,11 @@ namespace Altevan.ImageObjects
             Point p = new Point(x, y, z, t, 0);
             set_Pixel(p, v);
             GC.KeepAlive(this);
-            GC.KeepAlive(this);
         }
         public void set_Pixel(int x, int y, int z, double v)
         {
             Point p = new Point(x, y, z, 0, 0);
             set_Pixel(p, v);
-            GC.KeepAlive(this);
             GC.KeepAlive(this);
         }
         public void set_Pixel(int x, int y, double v)
@@ -452,13 +450,11 @@ namespace Altevan.ImageObjects
             Point p = new Point(x, y, 0, 0, 0);
             set_Pixel(p, v);
             GC.KeepAlive(this);
-            GC.KeepAlive(this);
         }
         public void set_Pixel(int x, double v)
         {
             Point p = new Point(x, 0, 0, 0, 0);
             set_Pixel(p, v);
-            GC.KeepAlive(this);
             GC.KeepAlive(this);
         }
         public double get_Item(Point position)
@@ -472,7 +468,7 @@ namespace Altevan.ImageObjects
 
         /// <summary>
         /// Each size is read through the per-axis indexer; an axis the image does not use is
-        /// presumably reported as 1 by the native side.
+        /// 1, and every size is 0 while the image is not created.
         /// </summary>
         public int SizeX { get { return this[Axes.X]; } }
         public int SizeY { get { return this[Axes.Y]; } }
@@ -488,7 +484,7 @@ namespace Altevan.ImageObjects
         public void DrawBlob(Blob blob)
         {
             blob.Draw(this, 1.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
 
         public void DrawPatch(Patch patch, float value)
@@ -499,7 +495,7 @@ namespace Altevan.ImageObjects
         public void DrawPatch(Patch patch)
         {
             patch.Draw(this, 1.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
         /// <summary>
         /// Does nothing when the image has not been created. Each blob is drawn with a value one
@@ -530,7 +526,7 @@ namespace Altevan.ImageObjects
         public void DrawBlobs(Blobs blobs)
         {
             DrawBlobs(blobs, 1.0f, 0.0f);
-            GC.KeepAlive(this); GC.KeepAlive(this);
+            GC.KeepAlive(this);
         }
         /// <summary>
         /// Gives each blob its own label: 1 for the first, 2 for the second, and so on in the order
@@ -656,7 +652,7 @@ namespace Altevan.ImageObjects
                 if (null != wrap)
                 {
                     *temporary = false;
-                    Image image = (Image)(((System.Runtime.InteropServices.GCHandle*)&wrap->m_this)->Target);
+                    Image image = (Image)wrap->m_this.Target;
                     return image;
                 }
                 else
@@ -684,7 +680,7 @@ namespace Altevan.ImageObjects
                     temporary = false;
                     // The native wrapper keeps a GCHandle to its managed Image; its Target is the
                     // existing instance.
-                    Image image = (Image)(((System.Runtime.InteropServices.GCHandle*)&wrap->m_this)->Target);
+                    Image image = (Image)wrap->m_this.Target;
                     return image;
                 }
                 else
@@ -721,21 +717,21 @@ namespace Altevan.ImageObjects
         /// which the callee reads as "not supplied". A count other than requiredSize throws, naming
         /// paramName. The caller owns the result.
         /// </summary>
-        private static unsafe Syn_LineOfFloats* NewLineOfFloats(List<float> floatList, uint requiredSize, string paramName)
+        private static unsafe LineOfFloats* NewLineOfFloats(List<float> floatList, uint requiredSize, string paramName)
         {
             if (null == floatList)
                 return null;
             if (floatList.Count != requiredSize)
                 throw new ArgumentException("Wrong number of " + paramName, paramName);
-            Syn_LineOfFloats* thelof;
+            LineOfFloats* thelof;
             // Native storage for a line of floats. If its constructor throws, the
             // storage is freed in the finally block.
-            Syn_LineOfFloats* storage = (Syn_LineOfFloats*)MSVCR90_0.operatornew((uint)sizeof(Syn_LineOfFloats)); // this is the new operator
+            LineOfFloats* storage = (LineOfFloats*)NativeMethods.New((uint)sizeof(LineOfFloats));
             bool constructed = false;
             try
             {
                 if (null != storage)
-                    thelof = storage->Syn_LineOfFloatsFromCount(floatList.Count, 1);
+                    thelof = storage->LineOfFloatsFromCount(floatList.Count, 1);
                 else
                     thelof = null;
                 constructed = true;
@@ -743,7 +739,7 @@ namespace Altevan.ImageObjects
             finally
             {
                 if (!constructed)
-                    MSVCR90_0.delete(storage); // this is the delete operator
+                    NativeMethods.Delete(storage);
             }
             if (null != thelof)
             {

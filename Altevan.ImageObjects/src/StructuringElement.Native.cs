@@ -24,9 +24,9 @@ namespace Altevan.ImageObjects
         /// Every non-zero pixel of source gives one vector, its position relative to the image
         /// centre (size / 2 on each axis, so a 3x3 image has its origin at (1,1)).
         /// </summary>
-        internal unsafe void SetVectors(Syn_HitOrMiss which, Image source)
+        internal unsafe void SetVectors(HitOrMissTypes which, Image source)
         {
-            List<Syn_Vector> found = new List<Syn_Vector>();
+            List<NativeVector> found = new List<NativeVector>();
             int cx = source.SizeX / 2, cy = source.SizeY / 2, cz = source.SizeZ / 2, ct = source.SizeT / 2, cb = source.SizeB / 2;
             for (int b = 0; b < source.SizeB; b++)
                 for (int t = 0; t < source.SizeT; t++)
@@ -36,7 +36,7 @@ namespace Altevan.ImageObjects
                             {
                                 if (source.get_Pixel(x, y, z, t, b) != 0.0)
                                 {
-                                    Syn_Vector v = new Syn_Vector();
+                                    NativeVector v = new NativeVector();
                                     v.x = x - cx;
                                     v.y = y - cy;
                                     v.z = z - cz;
@@ -45,27 +45,27 @@ namespace Altevan.ImageObjects
                                     found.Add(v);
                                 }
                             }
-            Syn_Vector[] vectors = found.ToArray();
-            fixed (Syn_Vector* p = vectors)
+            NativeVector[] vectors = found.ToArray();
+            fixed (NativeVector* p = vectors)
             {
                 this.m_pObject->Set(which, p, vectors.Length);
             }
         }
 
-        internal unsafe void SetVectors(Syn_HitOrMiss which, Vectors source)
+        internal unsafe void SetVectors(HitOrMissTypes which, Vectors source)
         {
-            Syn_Vector[] vectors = new Syn_Vector[source.Count];
-            fixed (Syn_Vector* p = vectors)
+            NativeVector[] vectors = new NativeVector[source.Count];
+            fixed (NativeVector* p = vectors)
             {
                 for (int i = 0; i < vectors.Length; i++)
                 {
-                    source[i].op_Implicit(p + i);
+                    source[i].CopyTo(p + i);
                 }
                 this.m_pObject->Set(which, p, vectors.Length);
             }
         }
 
-        internal unsafe int GetCount(Syn_HitOrMiss which)
+        internal unsafe int GetCount(HitOrMissTypes which)
         {
             return this.m_pObject->Count(which);
         }
@@ -73,10 +73,10 @@ namespace Altevan.ImageObjects
         /// <summary>
         /// Replaces the contents of vectors with copies of this element's hits or misses.
         /// </summary>
-        internal unsafe void GetVectors(Syn_HitOrMiss which, Vectors vectors)
+        internal unsafe void GetVectors(HitOrMissTypes which, Vectors vectors)
         {
             vectors.Clear();
-            Syn_Vector* p = this.m_pObject->Vectors(which);
+            NativeVector* p = this.m_pObject->Vectors(which);
             for (int i = 0; i < this.m_pObject->Count(which); i++)
             {
                 vectors.Add(new Vector(p + i));
@@ -88,8 +88,8 @@ namespace Altevan.ImageObjects
         /// </summary>
         public unsafe void Reflect()
         {
-            this.m_pObject->Reflect(Syn_HitOrMiss.SYNSES_FILTER_HIT);
-            this.m_pObject->Reflect(Syn_HitOrMiss.SYNSES_FILTER_MISS);
+            this.m_pObject->Reflect(HitOrMissTypes.Hit);
+            this.m_pObject->Reflect(HitOrMissTypes.Miss);
         }
 
         /// <summary>
@@ -103,8 +103,8 @@ namespace Altevan.ImageObjects
         public unsafe void Copy(StructuringElement other)
         {
             ATL.CIOStructuringElement* source = other.m_pObject;
-            this.m_pObject->Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, source->Vectors(Syn_HitOrMiss.SYNSES_FILTER_HIT), source->Count(Syn_HitOrMiss.SYNSES_FILTER_HIT));
-            this.m_pObject->Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, source->Vectors(Syn_HitOrMiss.SYNSES_FILTER_MISS), source->Count(Syn_HitOrMiss.SYNSES_FILTER_MISS));
+            this.m_pObject->Set(HitOrMissTypes.Hit, source->Vectors(HitOrMissTypes.Hit), source->Count(HitOrMissTypes.Hit));
+            this.m_pObject->Set(HitOrMissTypes.Miss, source->Vectors(HitOrMissTypes.Miss), source->Count(HitOrMissTypes.Miss));
             GC.KeepAlive(other);
         }
 
@@ -116,26 +116,17 @@ namespace Altevan.ImageObjects
     }
 
     /// <summary>
-    /// Which vector set of a structuring element (001's HitOrMissConstants: ioMiss 0, ioHit 1).
-    /// </summary>
-    internal enum Syn_HitOrMiss
-    {
-        SYNSES_FILTER_MISS = 0,
-        SYNSES_FILTER_HIT = 1
-    }
-
-    /// <summary>
     /// A native structuring element of several kernels (e.g. the rotations of a predefined one);
     /// StructuringElement.SetFromStructuringElement takes one of them.
     /// </summary>
-    internal unsafe struct Syn_StructuringElement
+    internal unsafe struct StructuringElementKernels
     {
         internal ATL.CIOStructuringElement* m_kernels;
         internal int m_count;
     }
 
     /// <summary>
-    /// Pointee of StructuringElement.COMObject, the native interface (not 001's managed one).
+    /// Pointee of StructuringElement.COMObject, the native interface (not Altevan.IOLib's managed one).
     /// </summary>
     internal struct IIOStructuringElement
     {
@@ -150,9 +141,9 @@ namespace Altevan.ImageObjects
         internal unsafe struct CIOStructuringElement
         {
             private IntPtr m_vtable;
-            private Syn_Vector* m_hits;
+            private NativeVector* m_hits;
             private int m_hitCount;
-            private Syn_Vector* m_misses;
+            private NativeVector* m_misses;
             private int m_missCount;
 
             internal static CIOStructuringElement* New()
@@ -166,37 +157,37 @@ namespace Altevan.ImageObjects
             {
                 if (p == null)
                     return;
-                p->Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, null, 0);
-                p->Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, null, 0);
+                p->Set(HitOrMissTypes.Hit, null, 0);
+                p->Set(HitOrMissTypes.Miss, null, 0);
                 Marshal.FreeHGlobal((IntPtr)p);
             }
 
-            internal int Count(Syn_HitOrMiss which)
+            internal int Count(HitOrMissTypes which)
             {
-                return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hitCount : m_missCount;
+                return which == HitOrMissTypes.Hit ? m_hitCount : m_missCount;
             }
 
-            internal Syn_Vector* Vectors(Syn_HitOrMiss which)
+            internal NativeVector* Vectors(HitOrMissTypes which)
             {
-                return which == Syn_HitOrMiss.SYNSES_FILTER_HIT ? m_hits : m_misses;
+                return which == HitOrMissTypes.Hit ? m_hits : m_misses;
             }
 
             /// <summary>
             /// Replaces one set with a copy of count vectors (which may be this set's own).
             /// </summary>
-            internal void Set(Syn_HitOrMiss which, Syn_Vector* vectors, int count)
+            internal void Set(HitOrMissTypes which, NativeVector* vectors, int count)
             {
-                Syn_Vector* copy = null;
+                NativeVector* copy = null;
                 if (count > 0)
                 {
-                    copy = (Syn_Vector*)Marshal.AllocHGlobal(count * sizeof(Syn_Vector));
+                    copy = (NativeVector*)Marshal.AllocHGlobal(count * sizeof(NativeVector));
                     for (int i = 0; i < count; i++)
                         copy[i] = vectors[i];
                 }
-                Syn_Vector* old = Vectors(which);
+                NativeVector* old = Vectors(which);
                 if (old != null)
                     Marshal.FreeHGlobal((IntPtr)old);
-                if (which == Syn_HitOrMiss.SYNSES_FILTER_HIT)
+                if (which == HitOrMissTypes.Hit)
                 {
                     m_hits = copy;
                     m_hitCount = count;
@@ -208,9 +199,9 @@ namespace Altevan.ImageObjects
                 }
             }
 
-            internal void Reflect(Syn_HitOrMiss which)
+            internal void Reflect(HitOrMissTypes which)
             {
-                Syn_Vector* p = Vectors(which);
+                NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
                 {
                     p[i].x = -p[i].x;
@@ -223,7 +214,7 @@ namespace Altevan.ImageObjects
 
             internal void Dual()
             {
-                Syn_Vector* hits = m_hits;
+                NativeVector* hits = m_hits;
                 int hitCount = m_hitCount;
                 m_hits = m_misses;
                 m_hitCount = m_missCount;
@@ -235,9 +226,9 @@ namespace Altevan.ImageObjects
             /// Widens min and max to the set's vectors, component by component; while initialise is
             /// non-zero the first vector found sets both and initialise is cleared.
             /// </summary>
-            internal void ExtremeElements(ref Syn_Vector min, ref Syn_Vector max, Syn_HitOrMiss which, ref int initialise)
+            internal void ExtremeElements(ref NativeVector min, ref NativeVector max, HitOrMissTypes which, ref int initialise)
             {
-                Syn_Vector* p = Vectors(which);
+                NativeVector* p = Vectors(which);
                 for (int i = 0; i < Count(which); i++)
                 {
                     if (initialise != 0)
@@ -259,11 +250,11 @@ namespace Altevan.ImageObjects
                 }
             }
 
-            internal void put_AsStructuringElement(int kernel, ref Syn_StructuringElement ses)
+            internal void put_AsStructuringElement(int kernel, ref StructuringElementKernels ses)
             {
                 CIOStructuringElement* source = ses.m_kernels + kernel;
-                Set(Syn_HitOrMiss.SYNSES_FILTER_HIT, source->m_hits, source->m_hitCount);
-                Set(Syn_HitOrMiss.SYNSES_FILTER_MISS, source->m_misses, source->m_missCount);
+                Set(HitOrMissTypes.Hit, source->m_hits, source->m_hitCount);
+                Set(HitOrMissTypes.Miss, source->m_misses, source->m_missCount);
             }
         }
     }

@@ -5,7 +5,7 @@ using PointF = System.Drawing.PointF;
 
 namespace Altevan.ImageObjects
 {
-unsafe internal partial class Module1
+unsafe internal partial class NativeFunctions
 {
 	/// <summary>
 	/// 1/sqrt(2): converts a difference in x plus y (or x minus y) into a distance along the
@@ -25,29 +25,15 @@ unsafe internal partial class Module1
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<System.Drawing.Point> enumerator = polygon.GetEnumerator();
-		try
+		foreach (System.Drawing.Point current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				System.Drawing.Point current = enumerator.Current;
-				Module1.ata((fz*)filler, current.X, current.Y);
-			}
-		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 		}
 		// The Patch is reached through the GCHandle in m_patch. It is cleared only after
-		// every vertex has gone to ata and before atb runs. An empty polygon still clears it and
-		// calls atb.
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		// every vertex has gone to AddVertex and before ScanConvert runs. An empty polygon still
+		// clears it and calls ScanConvert.
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<PointF> polygon)
 	{
@@ -55,26 +41,12 @@ unsafe internal partial class Module1
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<PointF> enumerator = polygon.GetEnumerator();
-		try
+		foreach (PointF current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				PointF current = enumerator.Current;
-				Module1.ata((fz*)filler, current.X, current.Y);
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.X, current.Y);
 		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
-		}
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	internal unsafe static void FillPolygon(Filler *filler, IEnumerable<Altevan.ImageObjects.Point> polygon)
 	{
@@ -82,43 +54,26 @@ unsafe internal partial class Module1
 		{
 			throw new ArgumentNullException("polygon");
 		}
-		IEnumerator<Altevan.ImageObjects.Point> enumerator = polygon.GetEnumerator();
-		try
+		foreach (Altevan.ImageObjects.Point current in polygon)
 		{
-			while (enumerator.MoveNext())
-			{
-				Altevan.ImageObjects.Point current = enumerator.Current;
-				Module1.ata((fz*)filler, current.x, current.y);
-			}
+			NativeFunctions.AddVertex((ScanConverter*)filler, current.x, current.y);
 		}
-		finally
-		{
-			if (enumerator != null)
-			{
-				enumerator.Dispose();
-			}
-		}
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		((Patch)gchandle.Target).Clear();
-		Module1.atb((fz*)filler);
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).Clear();
+		NativeFunctions.ScanConvert((ScanConverter*)filler);
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool AddFillSpan(Filler *filler, float x1, float x2, int y)
 	{
-		IntPtr intPtr = filler->m_patch;
-		GCHandle gchandle = (GCHandle)intPtr;
-		float left;
-		float right = (float)Math.Floor((double)(x2 + 0.5f));
+		float right = (float)Math.Floor(x2 + 0.5f);
 		// Both ends round half up: 2.5 gives 3 and -2.5 gives -2. The result is always true.
-		left = (float)Math.Floor((double)(x1 + 0.5f));
-		((Patch)gchandle.Target).AddContinueChord(y, (int)((double)left), (int)((double)right));
+		float left = (float)Math.Floor(x1 + 0.5f);
+		((Patch)GCHandle.FromIntPtr(filler->m_patch).Target).AddContinueChord(y, (int)left, (int)right);
 		return true;
 	}
 	/// <summary>
 	/// Adds a vertex to the polygon that the scan converter collects.
 	/// </summary>
-	internal unsafe static void ata(fz *converter, float x, float y)
+	internal unsafe static void AddVertex(ScanConverter *converter, float x, float y)
 	{
 		((List<PointF>)GCHandle.FromIntPtr(converter->m_vertices).Target).Add(new PointF(x, y));
 	}
@@ -129,7 +84,7 @@ unsafe internal partial class Module1
 	/// every point of the outline on that row, so the outline belongs to the polygon. Each row's
 	/// spans are joined where they overlap and handed in increasing x to AddFillSpan.
 	/// </summary>
-	internal unsafe static void atb(fz *converter)
+	internal unsafe static void ScanConvert(ScanConverter *converter)
 	{
 		List<PointF> vertices = (List<PointF>)GCHandle.FromIntPtr(converter->m_vertices).Target;
 		Filler* filler = (Filler*)converter;
@@ -151,7 +106,7 @@ unsafe internal partial class Module1
 		int yLast = (int)Math.Floor(maxY);
 		for (int y = (int)Math.Ceiling(minY); y <= yLast; ++y)
 		{
-			Module1.BeginFillRow(filler, y);
+			NativeFunctions.BeginFillRow(filler, y);
 			crossings.Clear();
 			spans.Clear();
 			for (int i = 0; i < count; ++i)
@@ -192,10 +147,10 @@ unsafe internal partial class Module1
 				{
 					right = Math.Max(right, spans[k].Y);
 				}
-				Module1.AddFillSpan(filler, left, right, y);
+				NativeFunctions.AddFillSpan(filler, left, right, y);
 			}
 		}
-		Module1.EndFill(filler);
+		NativeFunctions.EndFill(filler);
 	}
 }
 }
