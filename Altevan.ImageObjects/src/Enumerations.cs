@@ -147,8 +147,6 @@ namespace Altevan.ImageObjects
 		Background = 1
 	}
 
-	public delegate void GrabberProgressEventHandler(IGrabber sender, GrabberProgressEventArgs args);
-
 	[Flags]
 	public enum GrabberType
 	{
@@ -169,17 +167,6 @@ namespace Altevan.ImageObjects
 	{
 		Miss = 0,
 		Hit = 1
-	}
-	#endregion
-
-	#region Altevan.ImageObjects.IAnnotation
-	public interface IAnnotation
-	{
-		void Draw(Graphics graphics);
-		event InvalidatedEventHandler Invalidated;
-		void OnInvalidated();
-		void Invalidate(System.Windows.Forms.Control control, Matrix matrix);
-		Rectangle BoundingRectangleDevice(Matrix matrix);
 	}
 	#endregion
 }

@@ -1,0 +1,4 @@
+namespace Altevan.ImageObjects
+{
+	public delegate void GrabberProgressEventHandler(IGrabber sender, GrabberProgressEventArgs args);
+}
